@@ -1,0 +1,178 @@
+// Stand-in for the native image-viewer control: the members whose issues are still open.
+using System;
+using stdole;
+
+namespace SCRIBBLELib.Stubs
+{
+    public partial class ImageViewerControl
+    {
+        public void Rotate90() { throw new NotImplementedException(); }
+        public short GetHorzScrollBarPos() { throw new NotImplementedException(); }
+        public short GetVertScrollBarPos() { throw new NotImplementedException(); }
+        public void SetScrollBarPos(short x, short y) { throw new NotImplementedException(); }
+        public short PrintImage(bool bShow) { throw new NotImplementedException(); }
+        public void SetBackgroundColor(uint bgColor) { throw new NotImplementedException(); }
+        public void Redraw() { throw new NotImplementedException(); }
+        public void Rotate180() { throw new NotImplementedException(); }
+        public StdPicture Copy2PictureBox() { throw new NotImplementedException(); }
+        public int Copy2HBITMAP() { throw new NotImplementedException(); }
+        public bool Copy2Clipboard() { throw new NotImplementedException(); }
+        public short PrintImage2Printer(string strPrintName) { throw new NotImplementedException(); }
+        public bool AddTIF(string strFileName) { throw new NotImplementedException(); }
+        public bool SaveTIF(string strFileName) { throw new NotImplementedException(); }
+        public short GetTIFCount() { throw new NotImplementedException(); }
+        public string GetTIFFileName(short iIndex) { throw new NotImplementedException(); }
+        public bool RemoveTIF(short iIndex) { throw new NotImplementedException(); }
+        public void RemoveAllTIF() { throw new NotImplementedException(); }
+        public short Image2PDF(string strSourceFile, string strPDFFile) { throw new NotImplementedException(); }
+        public void Rotate270() { throw new NotImplementedException(); }
+        public void Rotate(short iValue) { throw new NotImplementedException(); }
+        public bool PasteFromClipboard() { throw new NotImplementedException(); }
+        public void SetHashBrushValue(short iBrushStyle, uint clrForeColor, uint clrBackColor) { throw new NotImplementedException(); }
+        public void SetOutlineTextBackColor(uint clrBack) { throw new NotImplementedException(); }
+        public void SetOutlineTextBorderColor(uint clrBorder) { throw new NotImplementedException(); }
+        public void SetTextureBrushImage(string strImage) { throw new NotImplementedException(); }
+        public bool ReadBinary(object pField) { throw new NotImplementedException(); }
+        public bool WriteBinary(object pField) { throw new NotImplementedException(); }
+        public void ImportFromPictureBox(StdPicture pic) { throw new NotImplementedException(); }
+        public void AddBorder(short iBorderWidth, uint clrBorder) { throw new NotImplementedException(); }
+        public void AddGradientBorder(short iBorderWidth, uint clrColor1, uint clrColor2, short iGradientMode) { throw new NotImplementedException(); }
+        public void DrawImage(short iXPos, short iYPos, string strImageFile, uint clrTranColor, short iAlphaValue) { throw new NotImplementedException(); }
+        public short GetExifTagsCount() { throw new NotImplementedException(); }
+        public string GetExifTagsName(short index) { throw new NotImplementedException(); }
+        public string GetExifTagsValue(short index) { throw new NotImplementedException(); }
+        public void InvertColor() { throw new NotImplementedException(); }
+        public bool SetExifStringValue(string strTagName, string strValue) { throw new NotImplementedException(); }
+        public void Brightness(short iRed, short iGreen, short iBlue) { throw new NotImplementedException(); }
+        public void Contrast(short iValue) { throw new NotImplementedException(); }
+        public void Saturation(short iValue) { throw new NotImplementedException(); }
+        public void Hue(short iRed, short iGreen, short iBlue) { throw new NotImplementedException(); }
+        public void Gamma(double iValue) { throw new NotImplementedException(); }
+        public void Ligthness(short iRed, short iGreen, short iBlue) { throw new NotImplementedException(); }
+        public void DeSaturation() { throw new NotImplementedException(); }
+        public void Sharpen() { throw new NotImplementedException(); }
+        public void AntiNoise(short iValue) { throw new NotImplementedException(); }
+        public void Diffuse(short iValue) { throw new NotImplementedException(); }
+        public void Emboss(short iValue, short iDirection) { throw new NotImplementedException(); }
+        public void Mosaic(short iType, short iValue) { throw new NotImplementedException(); }
+        public void Monochrome(short iBrightness, uint clrColor1, uint clrColor2) { throw new NotImplementedException(); }
+        public void FocalBW(short iRadius1, short iRadius2, short iX, short iY) { throw new NotImplementedException(); }
+        public void SharpenEdge(short iValue) { throw new NotImplementedException(); }
+        public void Twirl(short iDegress) { throw new NotImplementedException(); }
+        public void Noise(short iValue, short iType) { throw new NotImplementedException(); }
+        public void VScroll(short iSBCode) { throw new NotImplementedException(); }
+        public void HScroll(short iSBCode) { throw new NotImplementedException(); }
+        public void ZoomIn() { throw new NotImplementedException(); }
+        public void ZoomOut() { throw new NotImplementedException(); }
+        public void GetSelectionRect(ref int iLeft, ref int iTop, ref int iWidth, ref int iHeight) { throw new NotImplementedException(); }
+        public bool Crop() { throw new NotImplementedException(); }
+        public short Crop2ImageFile(string strFileName, string strFileType) { throw new NotImplementedException(); }
+        public int Crop2HBITMAP() { throw new NotImplementedException(); }
+        public bool Crop2Clipboard() { throw new NotImplementedException(); }
+        public bool TIFDeletePage(string strFileName, short iPageNo) { throw new NotImplementedException(); }
+        public bool TIFMerge(string strTIFFile1, string strTIFFile2, string strOutputTIFFile) { throw new NotImplementedException(); }
+        public bool TIFSplit(string strSourceTIFFile, short iStartFromPageNo, string strOutputTIFFile1, string strOutputTIFFile2) { throw new NotImplementedException(); }
+        public bool TIFAddPage(string strSourceTIFFile, short iInsertAtPageNo, string strAppendTIFFile) { throw new NotImplementedException(); }
+        public bool TIFSwap(string strSourceTIFFile, short iPage1, short iPage2) { throw new NotImplementedException(); }
+        public void ResetDefaultImage(bool bReDraw) { throw new NotImplementedException(); }
+        public bool BackupCurrentImage() { throw new NotImplementedException(); }
+        public void ClearSelectionRect() { throw new NotImplementedException(); }
+        public void DrawSelectionRect(int iLeft, int iTop, int iWidth, int iHeight) { throw new NotImplementedException(); }
+        public double GetScaleX() { throw new NotImplementedException(); }
+        public double GetScaleY() { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharBottom(int iCharIndex) { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharCode(int iCharIndex) { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharConfidence(int iCharIndex) { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharCount() { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharLeft(int iCharIndex) { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharLine(int iCharIndex) { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharRight(int iCharIndex) { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharSpaces(int iCharIndex) { throw new NotImplementedException(); }
+        public int OCRGetRecognizedCharTop(int iCharIndex) { throw new NotImplementedException(); }
+        public string OCRGetRecognizedText() { throw new NotImplementedException(); }
+        public bool OCRIsRecognizing() { throw new NotImplementedException(); }
+        public bool OCRSaveRecognizedText(string strTextFile) { throw new NotImplementedException(); }
+        public void OCRSetRect(int iLeft, int iTop, int iWidth, int iHeight) { throw new NotImplementedException(); }
+        public short OCRStartScan(short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
+        public void OCRStopScan() { throw new NotImplementedException(); }
+        public void ConvertTo16bppRGB555() { throw new NotImplementedException(); }
+        public short OCR2SearchableMultipagePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
+        public short OCR2SearchablePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
+        public void ConvertTo16bppRGB565() { throw new NotImplementedException(); }
+        public void ConvertTo1bpp() { throw new NotImplementedException(); }
+        public void ConvertTo24bpp() { throw new NotImplementedException(); }
+        public void ConvertTo32bpp() { throw new NotImplementedException(); }
+        public void ConvertTo32bppARGB() { throw new NotImplementedException(); }
+        public void ConvertTo4bpp() { throw new NotImplementedException(); }
+        public void ConvertTo8bpp() { throw new NotImplementedException(); }
+        public void ConvertTo8bppGrayScale() { throw new NotImplementedException(); }
+        public short ExportTIF(string strInputFile, string strOutputFile, string strFileType, short iPageNo, short iBpp) { throw new NotImplementedException(); }
+        public void Median(short iSize) { throw new NotImplementedException(); }
+        public void Blur() { throw new NotImplementedException(); }
+        public void DrawPageOnly(short iPage) { throw new NotImplementedException(); }
+        public void ClearDrawPageOnly() { throw new NotImplementedException(); }
+        public string BarCodeGetType(short iIndex) { throw new NotImplementedException(); }
+        public short BarCodeReadFullPage() { throw new NotImplementedException(); }
+        public string BarCodeGetValue(short iIndex) { throw new NotImplementedException(); }
+        public short BarCodeReadByZone(int iLeft, int iTop, int iWidth, int iHeight) { throw new NotImplementedException(); }
+        public short BarCodeGetScore(short iIndex) { throw new NotImplementedException(); }
+        public void ClearRotateMultiPageOnly() { throw new NotImplementedException(); }
+        public void RotateMultiPage(ROTATE_TYPE iRotateType) { throw new NotImplementedException(); }
+        public void RotateMultiPageOnly(short iPage, ROTATE_TYPE iRotateType) { throw new NotImplementedException(); }
+        public short TIFGetCompressionInfo(string strSourceTIF) { throw new NotImplementedException(); }
+        public short TIFMergeMultiFiles(string strTIFFFileList, string strOutputTIFFile, string strDelimit) { throw new NotImplementedException(); }
+        public void RotateAt(double iAngle, short iBgRedColor, short iBgGreenColor, short iBgBlueColor) { throw new NotImplementedException(); }
+        public bool TIFExportPages(string strSourceTIF, short iStartPage, short iEndPage, string strOutputDir) { throw new NotImplementedException(); }
+        public void ClearDrawArc() { throw new NotImplementedException(); }
+        public void ClearDrawBezier() { throw new NotImplementedException(); }
+        public void ClearDrawEllipse() { throw new NotImplementedException(); }
+        public void ClearDrawFillEllipse() { throw new NotImplementedException(); }
+        public void ClearDrawFillPie() { throw new NotImplementedException(); }
+        public void ClearDrawFillRectangle() { throw new NotImplementedException(); }
+        public void ClearDrawLine() { throw new NotImplementedException(); }
+        public void ClearDrawPie() { throw new NotImplementedException(); }
+        public void ClearDrawRectangle() { throw new NotImplementedException(); }
+        public void ClearDrawTexturedLine() { throw new NotImplementedException(); }
+        public void DrawArc(int iLeft, int iTop, int iWidth, int iHeight, short iPenWidth, short iDashStyle, double iStartAngle, double iSweepAngle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawBezier(int iLeft1, int iTop1, int iLeft2, int iTop2, int iLeft3, int iTop3, int iLeft4, int iTop4, short iPenWidth, short iDashStyle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawEllipse(int iX, int iY, int iWidth, int iHeight, short iPenWidth, short iDashStyle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawFillEllipse(int iX, int iY, int iWidth, int iHeight, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawFillPie(int iLeft, int iTop, int iWidth, int iHeight, double iStartAngle, double iSweepAngle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawFillRectangle(int iLeft, int iTop, int iWidth, int iHeight, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawImageEx(short iXPos, short iYPos, short iWidth, short iHeight, string strImageFile, uint clrTranColor, short iAlphaValue, short iInterpolationMode) { throw new NotImplementedException(); }
+        public void DrawLine(int iLeft1, int iTop1, int iLeft2, int iTop2, short iPenWidth, short iDashStyle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawPie(int iLeft, int iTop, int iWidth, int iHeight, short iPenWidth, short iDashStyle, double iStartAngle, double iSweepAngle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawRectangle(int iLeft, int iTop, int iWidth, int iHeight, short iPenWidth, short iDashStyle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawTexturedLine(int iLeft1, int iTop1, int iLeft2, int iTop2, short iPenWidth, short iDashStyle, string strTextureFilePath, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void OCRScanTextAsync(bool bAsync) { throw new NotImplementedException(); }
+        public void DrawText(short iXPos, short iYPos, string strText, bool bAntiAlias) { throw new NotImplementedException(); }
+        public void DrawTextAlignment(short iAlignment) { throw new NotImplementedException(); }
+        public double BlankPageGetConfidence() { throw new NotImplementedException(); }
+        public bool BlankPageIsBlank(double iConfidence) { throw new NotImplementedException(); }
+        public void DeleteBitmapHandle(int iBitmapHandle) { throw new NotImplementedException(); }
+        public void DrawImageHBITMAP(short iXPos, short iYPos, int hBitmapHandle, uint clrTranColor, short iAlphaValue) { throw new NotImplementedException(); }
+        public void BarCodeWriterFitToRect(bool bFit) { throw new NotImplementedException(); }
+        public string BarCodeWriterGetErrorMessage() { throw new NotImplementedException(); }
+        public void BarCodeWriterLeftTopPos(int iLeft, int iTop) { throw new NotImplementedException(); }
+        public short BarCodeWriterPreview() { throw new NotImplementedException(); }
+        public short BarCodeWriterSave(string strFileName, string strFileType) { throw new NotImplementedException(); }
+        public int BarCodeWriterSaveHBITMAP() { throw new NotImplementedException(); }
+        public void BarCodeWriterSetFontSize(short iFontSize) { throw new NotImplementedException(); }
+        public void BarCodeWriterSetHeight(int iHeight) { throw new NotImplementedException(); }
+        public void BarCodeWriterSetOutputArea(int iWidth, int iHeight) { throw new NotImplementedException(); }
+        public void BarCodeWriterSetStandard(short iIndex) { throw new NotImplementedException(); }
+        public void BarCodeWriterSetValue(string strValue) { throw new NotImplementedException(); }
+        public void BarCodeWriterShowCheckDigit(bool bShow) { throw new NotImplementedException(); }
+        public void BarCodeWriterShowText(bool bShow) { throw new NotImplementedException(); }
+        public bool DICOMDisplayAllFrame(int iElapse) { throw new NotImplementedException(); }
+        public bool DICOMDisplayAllFrameStartFrom(short iStartFrameIndex, int iElapse) { throw new NotImplementedException(); }
+        public bool DICOMDisplayFrame(short iFrameIndex) { throw new NotImplementedException(); }
+        public int DICOMGetTagsCount() { throw new NotImplementedException(); }
+        public string DICOMGetTagsName(int iIndex) { throw new NotImplementedException(); }
+        public int DICOMGetTagsSubItemCount(int iIndex) { throw new NotImplementedException(); }
+        public string DICOMGetTagsSubItemName(int iIndex, int iSubItemIndex) { throw new NotImplementedException(); }
+        public string DICOMGetTagsSubItemValue(int iIndex, int iSubItemIndex) { throw new NotImplementedException(); }
+        public short DICOMGetTotalPage() { throw new NotImplementedException(); }
+        public bool DICOMLoadImage(string strFileName) { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,286 @@
+// Stand-in for the native image-viewer control: a managed replacement that does its work behind the
+// interop assembly's COM declarations. This part holds the image, loading and saving.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Net;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+
+namespace SCRIBBLELib.Stubs
+{
+    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+    public partial class ImageViewerControl : ImageViewer
+    {
+        Bitmap image, loaded;
+        byte[] source;
+        int totalPages, currentPage;
+        PixelFormat format = PixelFormat.Format32bppArgb;
+        Color[] palette;
+
+        public short LoadMultiPage(string strFileName, short iPage)
+        {
+            return Load(File.ReadAllBytes(strFileName), iPage) ? (short)1 : (short)0;
+        }
+
+        public short GetTotalPage()
+        {
+            return (short)totalPages;
+        }
+
+        public bool LoadFromByteArray(object pBuffer)
+        {
+            return Load((byte[])pBuffer, 1);
+        }
+
+        public bool LoadFromStream(object pStream)
+        {
+            var stream = (IStream)pStream;
+            var data = new MemoryStream();
+            var buffer = new byte[65536];
+            var read = Marshal.AllocHGlobal(4);
+            try
+            {
+                for (int n = 1; n > 0; data.Write(buffer, 0, n))
+                {
+                    stream.Read(buffer, buffer.Length, read);
+                    n = Marshal.ReadInt32(read);
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(read);
+            }
+            return Load(data.ToArray(), 1);
+        }
+
+        public bool LoadImageFromURL(string strURL, short iPageNo)
+        {
+            using (var client = new WebClient())
+                return Load(client.DownloadData(strURL), iPageNo);
+        }
+
+        public short Save(string strFileName, string strFileType)
+        {
+            var pages = new List<Bitmap>();
+            if (IsTif(strFileType) && totalPages > 1 && source != null)
+            {
+                var all = ReadPages(source);
+                all[currentPage - 1] = image;
+                for (int page = 1; page <= all.Count; page++)
+                    pages.Add(Encode(Composite(all[page - 1], true), format, palette));
+            }
+            else
+                pages.Add(Encode(Composite(image, true), format, palette));
+            return Write(strFileName, strFileType, pages) ? (short)1 : (short)0;
+        }
+
+        public short SaveBySize(string strFileName, string strFileType, short iUserWidth, short iUserHeight)
+        {
+            var bmp = new Bitmap(Composite(image, true), iUserWidth, iUserHeight);
+            return Write(strFileName, strFileType, new[] { Encode(bmp, format, palette) }) ? (short)1 : (short)0;
+        }
+
+        public short CreateThumbnail(string strFileName, string strFileType, short iThumbnailWidth, short iThumbnailHeight, uint clrBackColor)
+        {
+            double fit = Math.Min((double)iThumbnailWidth / image.Width, (double)iThumbnailHeight / image.Height);
+            int w = (int)Math.Round(image.Width * fit), h = (int)Math.Round(image.Height * fit);
+            var bmp = new Bitmap(iThumbnailWidth, iThumbnailHeight, PixelFormat.Format32bppArgb);
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Ole(clrBackColor));
+                g.DrawImage(Composite(image, true), (iThumbnailWidth - w) / 2, (iThumbnailHeight - h) / 2, w, h);
+            }
+            return Write(strFileName, strFileType, new[] { Encode(bmp, format, palette) }) ? (short)1 : (short)0;
+        }
+
+        bool Load(byte[] data, int page)
+        {
+            using (var img = Image.FromStream(new MemoryStream(data)))
+            {
+                var dimension = new FrameDimension(img.FrameDimensionsList[0]);
+                int count = img.GetFrameCount(dimension);
+                if (page < 1 || page > count)
+                    return false;
+                img.SelectActiveFrame(dimension, page - 1);
+                Show(To32(img), data, count, page);
+                return true;
+            }
+        }
+
+        void Show(Bitmap bmp, byte[] data = null, int pages = 1, int page = 1)
+        {
+            image = bmp;
+            loaded = Copy(bmp);
+            source = data;
+            totalPages = pages;
+            currentPage = page;
+            format = PixelFormat.Format32bppArgb;
+            palette = null;
+            overlays.Clear();
+        }
+
+        static Bitmap To32(Image img)
+        {
+            var bmp = new Bitmap(img.Width, img.Height, PixelFormat.Format32bppArgb);
+            if (img.HorizontalResolution > 0 && img.VerticalResolution > 0)
+                bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+            using (var g = Graphics.FromImage(bmp))
+                g.DrawImage(img, 0, 0, img.Width, img.Height);
+            return bmp;
+        }
+
+        static Bitmap Copy(Bitmap bmp)
+        {
+            return To32(bmp);
+        }
+
+        static List<Bitmap> ReadPages(byte[] data)
+        {
+            var pages = new List<Bitmap>();
+            using (var img = Image.FromStream(new MemoryStream(data)))
+            {
+                var dimension = new FrameDimension(img.FrameDimensionsList[0]);
+                for (int i = 0; i < img.GetFrameCount(dimension); i++)
+                {
+                    img.SelectActiveFrame(dimension, i);
+                    pages.Add(To32(img));
+                }
+            }
+            return pages;
+        }
+
+        static List<Bitmap> ReadPages(string file)
+        {
+            return ReadPages(File.ReadAllBytes(file));
+        }
+
+        static bool IsTif(string type)
+        {
+            type = type.ToUpperInvariant();
+            return type == "TIF" || type == "TIFF";
+        }
+
+        static bool Write(string file, string type, IList<Bitmap> pages)
+        {
+            if (IsTif(type))
+            {
+                WriteTiff(file, pages);
+                return true;
+            }
+            var upper = type.ToUpperInvariant();
+            var imageFormat = upper == "BMP" ? ImageFormat.Bmp : upper == "PNG" ? ImageFormat.Png : upper == "GIF" ? ImageFormat.Gif
+                : upper == "JPG" || upper == "JPEG" ? ImageFormat.Jpeg : null;
+            if (imageFormat == null)
+                return false;
+            var bits = (pages[0].Tag as PixelFormat?) ?? pages[0].PixelFormat;
+            if (imageFormat == ImageFormat.Bmp && (bits == PixelFormat.Format16bppRgb555 || bits == PixelFormat.Format16bppRgb565))
+                WriteBmp16(file, pages[0], bits == PixelFormat.Format16bppRgb565);
+            else
+                pages[0].Save(file, imageFormat);
+            return true;
+        }
+
+        static Bitmap Encode(Bitmap src, PixelFormat target, Color[] colours)
+        {
+            if (target == PixelFormat.Format32bppArgb)
+                return src;
+            Bitmap bmp;
+            if (target == PixelFormat.Format16bppRgb555 || target == PixelFormat.Format16bppRgb565)
+            {
+                bmp = Copy(src);
+                bmp.Tag = target;
+                return bmp;
+            }
+            bmp = new Bitmap(src.Width, src.Height, target);
+            if (colours == null)
+            {
+                using (var g = Graphics.FromImage(bmp))
+                    g.DrawImage(src, 0, 0, src.Width, src.Height);
+                return bmp;
+            }
+            var entries = bmp.Palette;
+            Array.Copy(colours, entries.Entries, colours.Length);
+            bmp.Palette = entries;
+            int bits = Image.GetPixelFormatSize(target), w = src.Width;
+            var px = Pixels(src);
+            var nearest = new Dictionary<int, int>();
+            var data = bmp.LockBits(new Rectangle(0, 0, w, src.Height), ImageLockMode.WriteOnly, target);
+            var row = new byte[data.Stride];
+            for (int y = 0; y < src.Height; y++)
+            {
+                Array.Clear(row, 0, row.Length);
+                for (int x = 0; x < w; x++)
+                {
+                    int index;
+                    if (!nearest.TryGetValue(px[y * w + x], out index))
+                        nearest[px[y * w + x]] = index = Nearest(colours, Color.FromArgb(px[y * w + x]));
+                    row[x * bits / 8] |= (byte)(index << (8 - bits - x * bits % 8));
+                }
+                Marshal.Copy(row, 0, data.Scan0 + y * data.Stride, row.Length);
+            }
+            bmp.UnlockBits(data);
+            return bmp;
+        }
+
+        static int Nearest(Color[] colours, Color c)
+        {
+            int best = 0, bestDistance = int.MaxValue;
+            for (int i = 0; i < colours.Length; i++)
+            {
+                int dr = colours[i].R - c.R, dg = colours[i].G - c.G, db = colours[i].B - c.B, distance = dr * dr + dg * dg + db * db;
+                if (distance < bestDistance)
+                {
+                    best = i;
+                    bestDistance = distance;
+                }
+            }
+            return best;
+        }
+
+        static int[] Pixels(Bitmap bmp)
+        {
+            var data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            var px = new int[bmp.Width * bmp.Height];
+            Marshal.Copy(data.Scan0, px, 0, px.Length);
+            bmp.UnlockBits(data);
+            return px;
+        }
+
+        static void SetPixels(Bitmap bmp, int[] px)
+        {
+            var data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            Marshal.Copy(px, 0, data.Scan0, px.Length);
+            bmp.UnlockBits(data);
+        }
+
+        static void WriteBmp16(string file, Bitmap bmp, bool rgb565)
+        {
+            int w = bmp.Width, h = bmp.Height, stride = (w * 2 + 3) & ~3;
+            var px = Pixels(bmp);
+            using (var output = new BinaryWriter(File.Create(file)))
+            {
+                output.Write(new[] { (byte)'B', (byte)'M' });
+                foreach (int field in new[] { 66 + stride * h, 0, 66, 40, w, h, 1 | 16 << 16, 3, stride * h, 2835, 2835, 0, 0,
+                    rgb565 ? 0xF800 : 0x7C00, rgb565 ? 0x07E0 : 0x03E0, 0x001F })
+                    output.Write(field);
+                for (int y = h - 1; y >= 0; y--)
+                {
+                    for (int x = 0; x < w; x++)
+                    {
+                        var c = Color.FromArgb(px[y * w + x]);
+                        output.Write((ushort)(rgb565 ? (c.R >> 3) << 11 | (c.G >> 2) << 5 | c.B >> 3 : (c.R >> 3) << 10 | (c.G >> 3) << 5 | c.B >> 3));
+                    }
+                    output.Write(new byte[stride - w * 2]);
+                }
+            }
+        }
+
+        static Color Ole(uint colour)
+        {
+            return ColorTranslator.FromOle((int)colour);
+        }
+    }
+}
