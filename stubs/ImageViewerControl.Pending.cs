@@ -6,14 +6,7 @@ namespace SCRIBBLELib.Stubs
 {
     public partial class ImageViewerControl
     {
-        public void Rotate90() { throw new NotImplementedException(); }
-        public short GetHorzScrollBarPos() { throw new NotImplementedException(); }
-        public short GetVertScrollBarPos() { throw new NotImplementedException(); }
-        public void SetScrollBarPos(short x, short y) { throw new NotImplementedException(); }
         public short PrintImage(bool bShow) { throw new NotImplementedException(); }
-        public void SetBackgroundColor(uint bgColor) { throw new NotImplementedException(); }
-        public void Redraw() { throw new NotImplementedException(); }
-        public void Rotate180() { throw new NotImplementedException(); }
         public StdPicture Copy2PictureBox() { throw new NotImplementedException(); }
         public int Copy2HBITMAP() { throw new NotImplementedException(); }
         public bool Copy2Clipboard() { throw new NotImplementedException(); }
@@ -25,8 +18,6 @@ namespace SCRIBBLELib.Stubs
         public bool RemoveTIF(short iIndex) { throw new NotImplementedException(); }
         public void RemoveAllTIF() { throw new NotImplementedException(); }
         public short Image2PDF(string strSourceFile, string strPDFFile) { throw new NotImplementedException(); }
-        public void Rotate270() { throw new NotImplementedException(); }
-        public void Rotate(short iValue) { throw new NotImplementedException(); }
         public bool PasteFromClipboard() { throw new NotImplementedException(); }
         public void SetHashBrushValue(short iBrushStyle, uint clrForeColor, uint clrBackColor) { throw new NotImplementedException(); }
         public void SetOutlineTextBackColor(uint clrBack) { throw new NotImplementedException(); }
@@ -60,13 +51,6 @@ namespace SCRIBBLELib.Stubs
         public void SharpenEdge(short iValue) { throw new NotImplementedException(); }
         public void Twirl(short iDegress) { throw new NotImplementedException(); }
         public void Noise(short iValue, short iType) { throw new NotImplementedException(); }
-        public void VScroll(short iSBCode) { throw new NotImplementedException(); }
-        public void HScroll(short iSBCode) { throw new NotImplementedException(); }
-        public void ZoomIn() { throw new NotImplementedException(); }
-        public void ZoomOut() { throw new NotImplementedException(); }
-        public void GetSelectionRect(ref int iLeft, ref int iTop, ref int iWidth, ref int iHeight) { throw new NotImplementedException(); }
-        public bool Crop() { throw new NotImplementedException(); }
-        public short Crop2ImageFile(string strFileName, string strFileType) { throw new NotImplementedException(); }
         public int Crop2HBITMAP() { throw new NotImplementedException(); }
         public bool Crop2Clipboard() { throw new NotImplementedException(); }
         public bool TIFDeletePage(string strFileName, short iPageNo) { throw new NotImplementedException(); }
@@ -74,12 +58,6 @@ namespace SCRIBBLELib.Stubs
         public bool TIFSplit(string strSourceTIFFile, short iStartFromPageNo, string strOutputTIFFile1, string strOutputTIFFile2) { throw new NotImplementedException(); }
         public bool TIFAddPage(string strSourceTIFFile, short iInsertAtPageNo, string strAppendTIFFile) { throw new NotImplementedException(); }
         public bool TIFSwap(string strSourceTIFFile, short iPage1, short iPage2) { throw new NotImplementedException(); }
-        public void ResetDefaultImage(bool bReDraw) { throw new NotImplementedException(); }
-        public bool BackupCurrentImage() { throw new NotImplementedException(); }
-        public void ClearSelectionRect() { throw new NotImplementedException(); }
-        public void DrawSelectionRect(int iLeft, int iTop, int iWidth, int iHeight) { throw new NotImplementedException(); }
-        public double GetScaleX() { throw new NotImplementedException(); }
-        public double GetScaleY() { throw new NotImplementedException(); }
         public int OCRGetRecognizedCharBottom(int iCharIndex) { throw new NotImplementedException(); }
         public int OCRGetRecognizedCharCode(int iCharIndex) { throw new NotImplementedException(); }
         public int OCRGetRecognizedCharConfidence(int iCharIndex) { throw new NotImplementedException(); }
@@ -116,12 +94,8 @@ namespace SCRIBBLELib.Stubs
         public string BarCodeGetValue(short iIndex) { throw new NotImplementedException(); }
         public short BarCodeReadByZone(int iLeft, int iTop, int iWidth, int iHeight) { throw new NotImplementedException(); }
         public short BarCodeGetScore(short iIndex) { throw new NotImplementedException(); }
-        public void ClearRotateMultiPageOnly() { throw new NotImplementedException(); }
-        public void RotateMultiPage(ROTATE_TYPE iRotateType) { throw new NotImplementedException(); }
-        public void RotateMultiPageOnly(short iPage, ROTATE_TYPE iRotateType) { throw new NotImplementedException(); }
         public short TIFGetCompressionInfo(string strSourceTIF) { throw new NotImplementedException(); }
         public short TIFMergeMultiFiles(string strTIFFFileList, string strOutputTIFFile, string strDelimit) { throw new NotImplementedException(); }
-        public void RotateAt(double iAngle, short iBgRedColor, short iBgGreenColor, short iBgBlueColor) { throw new NotImplementedException(); }
         public bool TIFExportPages(string strSourceTIF, short iStartPage, short iEndPage, string strOutputDir) { throw new NotImplementedException(); }
         public void ClearDrawArc() { throw new NotImplementedException(); }
         public void ClearDrawBezier() { throw new NotImplementedException(); }

@@ -70,7 +70,11 @@ namespace SCRIBBLELib.Stubs
                 var all = ReadPages(source);
                 all[currentPage - 1] = image;
                 for (int page = 1; page <= all.Count; page++)
-                    pages.Add(Encode(Composite(all[page - 1], true), format, palette));
+                {
+                    ROTATE_TYPE rotation;
+                    var turn = (RotateFlipType)(rotatePages.TryGetValue(page, out rotation) ? rotation : rotateAll);
+                    pages.Add(Encode(Turned(Composite(all[page - 1], true), turn), format, palette));
+                }
             }
             else
                 pages.Add(Encode(Composite(image, true), format, palette));
@@ -119,7 +123,13 @@ namespace SCRIBBLELib.Stubs
             currentPage = page;
             format = PixelFormat.Format32bppArgb;
             palette = null;
+            backup = null;
+            selection = Rectangle.Empty;
             overlays.Clear();
+            rotateAll = ROTATE_TYPE.ROTATE_NONE;
+            rotatePages.Clear();
+            scale = 1;
+            Scroll(0, 0);
         }
 
         static Bitmap To32(Image img)
