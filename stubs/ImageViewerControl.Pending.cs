@@ -7,9 +7,6 @@ namespace SCRIBBLELib.Stubs
     public partial class ImageViewerControl
     {
         public short PrintImage(bool bShow) { throw new NotImplementedException(); }
-        public StdPicture Copy2PictureBox() { throw new NotImplementedException(); }
-        public int Copy2HBITMAP() { throw new NotImplementedException(); }
-        public bool Copy2Clipboard() { throw new NotImplementedException(); }
         public short PrintImage2Printer(string strPrintName) { throw new NotImplementedException(); }
         public bool AddTIF(string strFileName) { throw new NotImplementedException(); }
         public bool SaveTIF(string strFileName) { throw new NotImplementedException(); }
@@ -18,14 +15,10 @@ namespace SCRIBBLELib.Stubs
         public bool RemoveTIF(short iIndex) { throw new NotImplementedException(); }
         public void RemoveAllTIF() { throw new NotImplementedException(); }
         public short Image2PDF(string strSourceFile, string strPDFFile) { throw new NotImplementedException(); }
-        public bool PasteFromClipboard() { throw new NotImplementedException(); }
         public void SetHashBrushValue(short iBrushStyle, uint clrForeColor, uint clrBackColor) { throw new NotImplementedException(); }
         public void SetOutlineTextBackColor(uint clrBack) { throw new NotImplementedException(); }
         public void SetOutlineTextBorderColor(uint clrBorder) { throw new NotImplementedException(); }
         public void SetTextureBrushImage(string strImage) { throw new NotImplementedException(); }
-        public bool ReadBinary(object pField) { throw new NotImplementedException(); }
-        public bool WriteBinary(object pField) { throw new NotImplementedException(); }
-        public void ImportFromPictureBox(StdPicture pic) { throw new NotImplementedException(); }
         public void AddBorder(short iBorderWidth, uint clrBorder) { throw new NotImplementedException(); }
         public void AddGradientBorder(short iBorderWidth, uint clrColor1, uint clrColor2, short iGradientMode) { throw new NotImplementedException(); }
         public void DrawImage(short iXPos, short iYPos, string strImageFile, uint clrTranColor, short iAlphaValue) { throw new NotImplementedException(); }
@@ -51,8 +44,6 @@ namespace SCRIBBLELib.Stubs
         public void SharpenEdge(short iValue) { throw new NotImplementedException(); }
         public void Twirl(short iDegress) { throw new NotImplementedException(); }
         public void Noise(short iValue, short iType) { throw new NotImplementedException(); }
-        public int Crop2HBITMAP() { throw new NotImplementedException(); }
-        public bool Crop2Clipboard() { throw new NotImplementedException(); }
         public bool TIFDeletePage(string strFileName, short iPageNo) { throw new NotImplementedException(); }
         public bool TIFMerge(string strTIFFile1, string strTIFFile2, string strOutputTIFFile) { throw new NotImplementedException(); }
         public bool TIFSplit(string strSourceTIFFile, short iStartFromPageNo, string strOutputTIFFile1, string strOutputTIFFile2) { throw new NotImplementedException(); }
@@ -123,7 +114,6 @@ namespace SCRIBBLELib.Stubs
         public void DrawTextAlignment(short iAlignment) { throw new NotImplementedException(); }
         public double BlankPageGetConfidence() { throw new NotImplementedException(); }
         public bool BlankPageIsBlank(double iConfidence) { throw new NotImplementedException(); }
-        public void DeleteBitmapHandle(int iBitmapHandle) { throw new NotImplementedException(); }
         public void DrawImageHBITMAP(short iXPos, short iYPos, int hBitmapHandle, uint clrTranColor, short iAlphaValue) { throw new NotImplementedException(); }
         public void BarCodeWriterFitToRect(bool bFit) { throw new NotImplementedException(); }
         public string BarCodeWriterGetErrorMessage() { throw new NotImplementedException(); }
