@@ -19,31 +19,11 @@ namespace SCRIBBLELib.Stubs
         public void SetOutlineTextBackColor(uint clrBack) { throw new NotImplementedException(); }
         public void SetOutlineTextBorderColor(uint clrBorder) { throw new NotImplementedException(); }
         public void SetTextureBrushImage(string strImage) { throw new NotImplementedException(); }
-        public void AddBorder(short iBorderWidth, uint clrBorder) { throw new NotImplementedException(); }
-        public void AddGradientBorder(short iBorderWidth, uint clrColor1, uint clrColor2, short iGradientMode) { throw new NotImplementedException(); }
         public void DrawImage(short iXPos, short iYPos, string strImageFile, uint clrTranColor, short iAlphaValue) { throw new NotImplementedException(); }
         public short GetExifTagsCount() { throw new NotImplementedException(); }
         public string GetExifTagsName(short index) { throw new NotImplementedException(); }
         public string GetExifTagsValue(short index) { throw new NotImplementedException(); }
-        public void InvertColor() { throw new NotImplementedException(); }
         public bool SetExifStringValue(string strTagName, string strValue) { throw new NotImplementedException(); }
-        public void Brightness(short iRed, short iGreen, short iBlue) { throw new NotImplementedException(); }
-        public void Contrast(short iValue) { throw new NotImplementedException(); }
-        public void Saturation(short iValue) { throw new NotImplementedException(); }
-        public void Hue(short iRed, short iGreen, short iBlue) { throw new NotImplementedException(); }
-        public void Gamma(double iValue) { throw new NotImplementedException(); }
-        public void Ligthness(short iRed, short iGreen, short iBlue) { throw new NotImplementedException(); }
-        public void DeSaturation() { throw new NotImplementedException(); }
-        public void Sharpen() { throw new NotImplementedException(); }
-        public void AntiNoise(short iValue) { throw new NotImplementedException(); }
-        public void Diffuse(short iValue) { throw new NotImplementedException(); }
-        public void Emboss(short iValue, short iDirection) { throw new NotImplementedException(); }
-        public void Mosaic(short iType, short iValue) { throw new NotImplementedException(); }
-        public void Monochrome(short iBrightness, uint clrColor1, uint clrColor2) { throw new NotImplementedException(); }
-        public void FocalBW(short iRadius1, short iRadius2, short iX, short iY) { throw new NotImplementedException(); }
-        public void SharpenEdge(short iValue) { throw new NotImplementedException(); }
-        public void Twirl(short iDegress) { throw new NotImplementedException(); }
-        public void Noise(short iValue, short iType) { throw new NotImplementedException(); }
         public bool TIFDeletePage(string strFileName, short iPageNo) { throw new NotImplementedException(); }
         public bool TIFMerge(string strTIFFile1, string strTIFFile2, string strOutputTIFFile) { throw new NotImplementedException(); }
         public bool TIFSplit(string strSourceTIFFile, short iStartFromPageNo, string strOutputTIFFile1, string strOutputTIFFile2) { throw new NotImplementedException(); }
@@ -64,20 +44,9 @@ namespace SCRIBBLELib.Stubs
         public void OCRSetRect(int iLeft, int iTop, int iWidth, int iHeight) { throw new NotImplementedException(); }
         public short OCRStartScan(short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
         public void OCRStopScan() { throw new NotImplementedException(); }
-        public void ConvertTo16bppRGB555() { throw new NotImplementedException(); }
         public short OCR2SearchableMultipagePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
         public short OCR2SearchablePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
-        public void ConvertTo16bppRGB565() { throw new NotImplementedException(); }
-        public void ConvertTo1bpp() { throw new NotImplementedException(); }
-        public void ConvertTo24bpp() { throw new NotImplementedException(); }
-        public void ConvertTo32bpp() { throw new NotImplementedException(); }
-        public void ConvertTo32bppARGB() { throw new NotImplementedException(); }
-        public void ConvertTo4bpp() { throw new NotImplementedException(); }
-        public void ConvertTo8bpp() { throw new NotImplementedException(); }
-        public void ConvertTo8bppGrayScale() { throw new NotImplementedException(); }
         public short ExportTIF(string strInputFile, string strOutputFile, string strFileType, short iPageNo, short iBpp) { throw new NotImplementedException(); }
-        public void Median(short iSize) { throw new NotImplementedException(); }
-        public void Blur() { throw new NotImplementedException(); }
         public void DrawPageOnly(short iPage) { throw new NotImplementedException(); }
         public void ClearDrawPageOnly() { throw new NotImplementedException(); }
         public string BarCodeGetType(short iIndex) { throw new NotImplementedException(); }
