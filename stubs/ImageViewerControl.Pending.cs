@@ -15,11 +15,6 @@ namespace SCRIBBLELib.Stubs
         public bool RemoveTIF(short iIndex) { throw new NotImplementedException(); }
         public void RemoveAllTIF() { throw new NotImplementedException(); }
         public short Image2PDF(string strSourceFile, string strPDFFile) { throw new NotImplementedException(); }
-        public void SetHashBrushValue(short iBrushStyle, uint clrForeColor, uint clrBackColor) { throw new NotImplementedException(); }
-        public void SetOutlineTextBackColor(uint clrBack) { throw new NotImplementedException(); }
-        public void SetOutlineTextBorderColor(uint clrBorder) { throw new NotImplementedException(); }
-        public void SetTextureBrushImage(string strImage) { throw new NotImplementedException(); }
-        public void DrawImage(short iXPos, short iYPos, string strImageFile, uint clrTranColor, short iAlphaValue) { throw new NotImplementedException(); }
         public short GetExifTagsCount() { throw new NotImplementedException(); }
         public string GetExifTagsName(short index) { throw new NotImplementedException(); }
         public string GetExifTagsValue(short index) { throw new NotImplementedException(); }
@@ -47,8 +42,6 @@ namespace SCRIBBLELib.Stubs
         public short OCR2SearchableMultipagePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
         public short OCR2SearchablePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
         public short ExportTIF(string strInputFile, string strOutputFile, string strFileType, short iPageNo, short iBpp) { throw new NotImplementedException(); }
-        public void DrawPageOnly(short iPage) { throw new NotImplementedException(); }
-        public void ClearDrawPageOnly() { throw new NotImplementedException(); }
         public string BarCodeGetType(short iIndex) { throw new NotImplementedException(); }
         public short BarCodeReadFullPage() { throw new NotImplementedException(); }
         public string BarCodeGetValue(short iIndex) { throw new NotImplementedException(); }
@@ -57,33 +50,9 @@ namespace SCRIBBLELib.Stubs
         public short TIFGetCompressionInfo(string strSourceTIF) { throw new NotImplementedException(); }
         public short TIFMergeMultiFiles(string strTIFFFileList, string strOutputTIFFile, string strDelimit) { throw new NotImplementedException(); }
         public bool TIFExportPages(string strSourceTIF, short iStartPage, short iEndPage, string strOutputDir) { throw new NotImplementedException(); }
-        public void ClearDrawArc() { throw new NotImplementedException(); }
-        public void ClearDrawBezier() { throw new NotImplementedException(); }
-        public void ClearDrawEllipse() { throw new NotImplementedException(); }
-        public void ClearDrawFillEllipse() { throw new NotImplementedException(); }
-        public void ClearDrawFillPie() { throw new NotImplementedException(); }
-        public void ClearDrawFillRectangle() { throw new NotImplementedException(); }
-        public void ClearDrawLine() { throw new NotImplementedException(); }
-        public void ClearDrawPie() { throw new NotImplementedException(); }
-        public void ClearDrawRectangle() { throw new NotImplementedException(); }
-        public void ClearDrawTexturedLine() { throw new NotImplementedException(); }
-        public void DrawArc(int iLeft, int iTop, int iWidth, int iHeight, short iPenWidth, short iDashStyle, double iStartAngle, double iSweepAngle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawBezier(int iLeft1, int iTop1, int iLeft2, int iTop2, int iLeft3, int iTop3, int iLeft4, int iTop4, short iPenWidth, short iDashStyle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawEllipse(int iX, int iY, int iWidth, int iHeight, short iPenWidth, short iDashStyle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawFillEllipse(int iX, int iY, int iWidth, int iHeight, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawFillPie(int iLeft, int iTop, int iWidth, int iHeight, double iStartAngle, double iSweepAngle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawFillRectangle(int iLeft, int iTop, int iWidth, int iHeight, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawImageEx(short iXPos, short iYPos, short iWidth, short iHeight, string strImageFile, uint clrTranColor, short iAlphaValue, short iInterpolationMode) { throw new NotImplementedException(); }
-        public void DrawLine(int iLeft1, int iTop1, int iLeft2, int iTop2, short iPenWidth, short iDashStyle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawPie(int iLeft, int iTop, int iWidth, int iHeight, short iPenWidth, short iDashStyle, double iStartAngle, double iSweepAngle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawRectangle(int iLeft, int iTop, int iWidth, int iHeight, short iPenWidth, short iDashStyle, uint clrColor, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawTexturedLine(int iLeft1, int iTop1, int iLeft2, int iTop2, short iPenWidth, short iDashStyle, string strTextureFilePath, short iAlpha, bool bAntiAlias) { throw new NotImplementedException(); }
         public void OCRScanTextAsync(bool bAsync) { throw new NotImplementedException(); }
-        public void DrawText(short iXPos, short iYPos, string strText, bool bAntiAlias) { throw new NotImplementedException(); }
-        public void DrawTextAlignment(short iAlignment) { throw new NotImplementedException(); }
         public double BlankPageGetConfidence() { throw new NotImplementedException(); }
         public bool BlankPageIsBlank(double iConfidence) { throw new NotImplementedException(); }
-        public void DrawImageHBITMAP(short iXPos, short iYPos, int hBitmapHandle, uint clrTranColor, short iAlphaValue) { throw new NotImplementedException(); }
         public void BarCodeWriterFitToRect(bool bFit) { throw new NotImplementedException(); }
         public string BarCodeWriterGetErrorMessage() { throw new NotImplementedException(); }
         public void BarCodeWriterLeftTopPos(int iLeft, int iTop) { throw new NotImplementedException(); }

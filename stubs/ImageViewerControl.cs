@@ -73,7 +73,7 @@ namespace SCRIBBLELib.Stubs
                 {
                     ROTATE_TYPE rotation;
                     var turn = (RotateFlipType)(rotatePages.TryGetValue(page, out rotation) ? rotation : rotateAll);
-                    pages.Add(Encode(Turned(Composite(all[page - 1], true), turn), format, palette));
+                    pages.Add(Encode(Turned(Composite(all[page - 1], pageOnly == 0 || pageOnly == page), turn), format, palette));
                 }
             }
             else
