@@ -15,10 +15,6 @@ namespace SCRIBBLELib.Stubs
         public bool RemoveTIF(short iIndex) { throw new NotImplementedException(); }
         public void RemoveAllTIF() { throw new NotImplementedException(); }
         public short Image2PDF(string strSourceFile, string strPDFFile) { throw new NotImplementedException(); }
-        public short GetExifTagsCount() { throw new NotImplementedException(); }
-        public string GetExifTagsName(short index) { throw new NotImplementedException(); }
-        public string GetExifTagsValue(short index) { throw new NotImplementedException(); }
-        public bool SetExifStringValue(string strTagName, string strValue) { throw new NotImplementedException(); }
         public bool TIFDeletePage(string strFileName, short iPageNo) { throw new NotImplementedException(); }
         public bool TIFMerge(string strTIFFile1, string strTIFFile2, string strOutputTIFFile) { throw new NotImplementedException(); }
         public bool TIFSplit(string strSourceTIFFile, short iStartFromPageNo, string strOutputTIFFile1, string strOutputTIFFile2) { throw new NotImplementedException(); }

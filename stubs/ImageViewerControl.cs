@@ -110,6 +110,7 @@ namespace SCRIBBLELib.Stubs
                     return false;
                 img.SelectActiveFrame(dimension, page - 1);
                 Show(To32(img), data, count, page);
+                exif = ReadExif(data);
                 return true;
             }
         }
@@ -126,6 +127,7 @@ namespace SCRIBBLELib.Stubs
             backup = null;
             selection = Rectangle.Empty;
             overlays.Clear();
+            exif.Clear();
             rotateAll = ROTATE_TYPE.ROTATE_NONE;
             rotatePages.Clear();
             scale = 1;
