@@ -8,18 +8,6 @@ namespace SCRIBBLELib.Stubs
     {
         public short PrintImage(bool bShow) { throw new NotImplementedException(); }
         public short PrintImage2Printer(string strPrintName) { throw new NotImplementedException(); }
-        public bool AddTIF(string strFileName) { throw new NotImplementedException(); }
-        public bool SaveTIF(string strFileName) { throw new NotImplementedException(); }
-        public short GetTIFCount() { throw new NotImplementedException(); }
-        public string GetTIFFileName(short iIndex) { throw new NotImplementedException(); }
-        public bool RemoveTIF(short iIndex) { throw new NotImplementedException(); }
-        public void RemoveAllTIF() { throw new NotImplementedException(); }
-        public short Image2PDF(string strSourceFile, string strPDFFile) { throw new NotImplementedException(); }
-        public bool TIFDeletePage(string strFileName, short iPageNo) { throw new NotImplementedException(); }
-        public bool TIFMerge(string strTIFFile1, string strTIFFile2, string strOutputTIFFile) { throw new NotImplementedException(); }
-        public bool TIFSplit(string strSourceTIFFile, short iStartFromPageNo, string strOutputTIFFile1, string strOutputTIFFile2) { throw new NotImplementedException(); }
-        public bool TIFAddPage(string strSourceTIFFile, short iInsertAtPageNo, string strAppendTIFFile) { throw new NotImplementedException(); }
-        public bool TIFSwap(string strSourceTIFFile, short iPage1, short iPage2) { throw new NotImplementedException(); }
         public int OCRGetRecognizedCharBottom(int iCharIndex) { throw new NotImplementedException(); }
         public int OCRGetRecognizedCharCode(int iCharIndex) { throw new NotImplementedException(); }
         public int OCRGetRecognizedCharConfidence(int iCharIndex) { throw new NotImplementedException(); }
@@ -37,15 +25,11 @@ namespace SCRIBBLELib.Stubs
         public void OCRStopScan() { throw new NotImplementedException(); }
         public short OCR2SearchableMultipagePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
         public short OCR2SearchablePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
-        public short ExportTIF(string strInputFile, string strOutputFile, string strFileType, short iPageNo, short iBpp) { throw new NotImplementedException(); }
         public string BarCodeGetType(short iIndex) { throw new NotImplementedException(); }
         public short BarCodeReadFullPage() { throw new NotImplementedException(); }
         public string BarCodeGetValue(short iIndex) { throw new NotImplementedException(); }
         public short BarCodeReadByZone(int iLeft, int iTop, int iWidth, int iHeight) { throw new NotImplementedException(); }
         public short BarCodeGetScore(short iIndex) { throw new NotImplementedException(); }
-        public short TIFGetCompressionInfo(string strSourceTIF) { throw new NotImplementedException(); }
-        public short TIFMergeMultiFiles(string strTIFFFileList, string strOutputTIFFile, string strDelimit) { throw new NotImplementedException(); }
-        public bool TIFExportPages(string strSourceTIF, short iStartPage, short iEndPage, string strOutputDir) { throw new NotImplementedException(); }
         public void OCRScanTextAsync(bool bAsync) { throw new NotImplementedException(); }
         public double BlankPageGetConfidence() { throw new NotImplementedException(); }
         public bool BlankPageIsBlank(double iConfidence) { throw new NotImplementedException(); }

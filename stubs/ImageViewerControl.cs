@@ -137,8 +137,7 @@ namespace SCRIBBLELib.Stubs
         static Bitmap To32(Image img)
         {
             var bmp = new Bitmap(img.Width, img.Height, PixelFormat.Format32bppArgb);
-            if (img.HorizontalResolution > 0 && img.VerticalResolution > 0)
-                bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+            bmp.SetResolution(img.HorizontalResolution > 0 ? img.HorizontalResolution : 96, img.VerticalResolution > 0 ? img.VerticalResolution : 96);
             using (var g = Graphics.FromImage(bmp))
                 g.DrawImage(img, 0, 0, img.Width, img.Height);
             return bmp;
