@@ -25,27 +25,9 @@ namespace SCRIBBLELib.Stubs
         public void OCRStopScan() { throw new NotImplementedException(); }
         public short OCR2SearchableMultipagePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
         public short OCR2SearchablePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath) { throw new NotImplementedException(); }
-        public string BarCodeGetType(short iIndex) { throw new NotImplementedException(); }
-        public short BarCodeReadFullPage() { throw new NotImplementedException(); }
-        public string BarCodeGetValue(short iIndex) { throw new NotImplementedException(); }
-        public short BarCodeReadByZone(int iLeft, int iTop, int iWidth, int iHeight) { throw new NotImplementedException(); }
-        public short BarCodeGetScore(short iIndex) { throw new NotImplementedException(); }
         public void OCRScanTextAsync(bool bAsync) { throw new NotImplementedException(); }
         public double BlankPageGetConfidence() { throw new NotImplementedException(); }
         public bool BlankPageIsBlank(double iConfidence) { throw new NotImplementedException(); }
-        public void BarCodeWriterFitToRect(bool bFit) { throw new NotImplementedException(); }
-        public string BarCodeWriterGetErrorMessage() { throw new NotImplementedException(); }
-        public void BarCodeWriterLeftTopPos(int iLeft, int iTop) { throw new NotImplementedException(); }
-        public short BarCodeWriterPreview() { throw new NotImplementedException(); }
-        public short BarCodeWriterSave(string strFileName, string strFileType) { throw new NotImplementedException(); }
-        public int BarCodeWriterSaveHBITMAP() { throw new NotImplementedException(); }
-        public void BarCodeWriterSetFontSize(short iFontSize) { throw new NotImplementedException(); }
-        public void BarCodeWriterSetHeight(int iHeight) { throw new NotImplementedException(); }
-        public void BarCodeWriterSetOutputArea(int iWidth, int iHeight) { throw new NotImplementedException(); }
-        public void BarCodeWriterSetStandard(short iIndex) { throw new NotImplementedException(); }
-        public void BarCodeWriterSetValue(string strValue) { throw new NotImplementedException(); }
-        public void BarCodeWriterShowCheckDigit(bool bShow) { throw new NotImplementedException(); }
-        public void BarCodeWriterShowText(bool bShow) { throw new NotImplementedException(); }
         public bool DICOMDisplayAllFrame(int iElapse) { throw new NotImplementedException(); }
         public bool DICOMDisplayAllFrameStartFrom(short iStartFrameIndex, int iElapse) { throw new NotImplementedException(); }
         public bool DICOMDisplayFrame(short iFrameIndex) { throw new NotImplementedException(); }
