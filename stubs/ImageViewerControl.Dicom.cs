@@ -1,0 +1,90 @@
+// Stand-in for the native image-viewer control: DICOM images and their tags, read by DicomFile.
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace SCRIBBLELib.Stubs
+{
+    public partial class ImageViewerControl
+    {
+        DicomFile dicom;
+
+        public bool DICOMLoadImage(string strFileName)
+        {
+            var file = new DicomFile(strFileName);
+            Show(file.Frame(0));
+            dicom = file;
+            return true;
+        }
+
+        public short DICOMGetTotalPage()
+        {
+            return (short)dicom.Frames;
+        }
+
+        public bool DICOMDisplayFrame(short iFrameIndex)
+        {
+            Show(dicom.Frame(iFrameIndex));
+            return true;
+        }
+
+        public bool DICOMDisplayAllFrame(int iElapse)
+        {
+            return DICOMDisplayAllFrameStartFrom(0, iElapse);
+        }
+
+        public bool DICOMDisplayAllFrameStartFrom(short iStartFrameIndex, int iElapse)
+        {
+            var file = dicom;
+            if (iStartFrameIndex < 0 || iStartFrameIndex >= file.Frames)
+                return false;
+            Task.Run(() =>
+            {
+                for (int frame = iStartFrameIndex; frame < file.Frames; frame++)
+                {
+                    if (frame > iStartFrameIndex)
+                        Thread.Sleep(iElapse);
+                    Show(file.Frame(frame));
+                }
+            });
+            return true;
+        }
+
+        public int DICOMGetTagsCount()
+        {
+            return Groups().Length;
+        }
+
+        public string DICOMGetTagsName(int iIndex)
+        {
+            return Groups()[iIndex].ToString("X4");
+        }
+
+        public int DICOMGetTagsSubItemCount(int iIndex)
+        {
+            return GroupElements(iIndex).Length;
+        }
+
+        public string DICOMGetTagsSubItemName(int iIndex, int iSubItemIndex)
+        {
+            var element = GroupElements(iIndex)[iSubItemIndex];
+            return "(" + (element.Item1 >> 16).ToString("X4") + "," + (element.Item1 & 0xFFFF).ToString("X4") + ") " + element.Item2;
+        }
+
+        public string DICOMGetTagsSubItemValue(int iIndex, int iSubItemIndex)
+        {
+            var element = GroupElements(iIndex)[iSubItemIndex];
+            return element.Item2 == "SQ" ? element.Item4 + " items" : DicomFile.Text(element.Item2, element.Item3);
+        }
+
+        uint[] Groups()
+        {
+            return dicom.Elements.Select(e => e.Item1 >> 16).Distinct().ToArray();
+        }
+
+        System.Tuple<uint, string, byte[], int>[] GroupElements(int index)
+        {
+            return dicom.Elements.Where(e => e.Item1 >> 16 == Groups()[index]).ToArray();
+        }
+    }
+}
