@@ -89,13 +89,11 @@ namespace SCRIBBLELib.Stubs
 
         public short CreateThumbnail(string strFileName, string strFileType, short iThumbnailWidth, short iThumbnailHeight, uint clrBackColor)
         {
-            double fit = Math.Min((double)iThumbnailWidth / image.Width, (double)iThumbnailHeight / image.Height);
-            int w = (int)Math.Round(image.Width * fit), h = (int)Math.Round(image.Height * fit);
             var bmp = new Bitmap(iThumbnailWidth, iThumbnailHeight, PixelFormat.Format32bppArgb);
             using (var g = Graphics.FromImage(bmp))
             {
                 g.Clear(Ole(clrBackColor));
-                g.DrawImage(Composite(image, true), (iThumbnailWidth - w) / 2, (iThumbnailHeight - h) / 2, w, h);
+                g.DrawImage(Composite(image, true), Fit(image.Size, new Rectangle(0, 0, iThumbnailWidth, iThumbnailHeight)));
             }
             return Write(strFileName, strFileType, new[] { Encode(bmp, format, palette) }) ? (short)1 : (short)0;
         }
@@ -287,6 +285,14 @@ namespace SCRIBBLELib.Stubs
                     output.Write(new byte[stride - w * 2]);
                 }
             }
+        }
+
+        // The largest rectangle of size's aspect ratio that fits in area, centred in it.
+        static Rectangle Fit(Size size, Rectangle area)
+        {
+            double fit = Math.Min((double)area.Width / size.Width, (double)area.Height / size.Height);
+            int w = (int)Math.Round(size.Width * fit), h = (int)Math.Round(size.Height * fit);
+            return new Rectangle(area.X + (area.Width - w) / 2, area.Y + (area.Height - h) / 2, w, h);
         }
 
         static Color Ole(uint colour)
