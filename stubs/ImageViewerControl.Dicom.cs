@@ -1,7 +1,7 @@
 // Stand-in for the native image-viewer control: DICOM images and their tags, read by DicomFile.
+using System;
 using System.Linq;
 using System.Threading;
-using System.Threading.Tasks;
 
 namespace SCRIBBLELib.Stubs
 {
@@ -38,15 +38,22 @@ namespace SCRIBBLELib.Stubs
             var file = dicom;
             if (iStartFrameIndex < 0 || iStartFrameIndex >= file.Frames)
                 return false;
-            Task.Run(() =>
+            new Thread(() =>
             {
-                for (int frame = iStartFrameIndex; frame < file.Frames; frame++)
+                try
                 {
-                    if (frame > iStartFrameIndex)
-                        Thread.Sleep(iElapse);
-                    Show(file.Frame(frame));
+                    for (int frame = iStartFrameIndex; frame < file.Frames; frame++)
+                    {
+                        if (frame > iStartFrameIndex)
+                            Thread.Sleep(iElapse);
+                        Show(file.Frame(frame));
+                    }
                 }
-            });
+                catch (Exception)
+                {
+                    // A failure in the background has no caller to reach; the slideshow just ends.
+                }
+            }) { IsBackground = true }.Start();
             return true;
         }
 

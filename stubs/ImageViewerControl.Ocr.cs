@@ -10,7 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
+using System.Threading;
 
 namespace SCRIBBLELib.Stubs
 {
@@ -58,7 +58,17 @@ namespace SCRIBBLELib.Stubs
             };
             if (ocrAsync)
             {
-                Task.Run(finish);
+                new Thread(() =>
+                {
+                    try
+                    {
+                        finish();
+                    }
+                    catch (Exception)
+                    {
+                        // A failure in the background has no caller to reach; the results stay empty.
+                    }
+                }) { IsBackground = true }.Start();
                 return 1;
             }
             finish();

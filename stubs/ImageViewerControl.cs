@@ -43,11 +43,14 @@ namespace SCRIBBLELib.Stubs
             var read = Marshal.AllocHGlobal(4);
             try
             {
-                for (int n = 1; n > 0; data.Write(buffer, 0, n))
+                int n;
+                do
                 {
                     stream.Read(buffer, buffer.Length, read);
                     n = Marshal.ReadInt32(read);
+                    data.Write(buffer, 0, n);
                 }
+                while (n > 0);
             }
             finally
             {

@@ -98,7 +98,8 @@ public class DicomTests
         var viewer = Files.Viewer();
         viewer.DICOMLoadImage(Dicom(false, 16, 1, TwoFrames, 2));
         Assert.True(viewer.DICOMDisplayAllFrame(50));
-        Assert.True(SpinWait.SpinUntil(() => Greys(viewer)[0] == 255, 5000));
+        Thread.Sleep(1000);
+        Assert.Equal(255, Greys(viewer)[0]);
         Assert.False(viewer.DICOMDisplayAllFrameStartFrom(2, 10));
     }
 

@@ -66,10 +66,11 @@ public class LoadSaveTests
     {
         var viewer = Files.Viewer();
         viewer.LoadMultiPage(Files.Tiff(ThreePages), 2);
+        viewer.InvertColor();
         var output = Files.Path("out.tif");
         Assert.Equal(1, viewer.Save(output, "tif"));
         var frames = Files.Frames(output);
-        Assert.Equal(new[] { 50, 150, 250 }, frames.Select(f => (int)f.GetPixel(0, 0).R));
+        Assert.Equal(new[] { 50, 105, 250 }, frames.Select(f => (int)f.GetPixel(0, 0).R));
         Assert.Equal(new[] { 30, 40, 50 }, frames.Select(f => f.Width));
     }
 
