@@ -103,17 +103,12 @@ namespace SCRIBBLELib.Stubs
 
         bool Load(byte[] data, int page)
         {
-            using (var img = Image.FromStream(new MemoryStream(data)))
-            {
-                var dimension = new FrameDimension(img.FrameDimensionsList[0]);
-                int count = img.GetFrameCount(dimension);
-                if (page < 1 || page > count)
-                    return false;
-                img.SelectActiveFrame(dimension, page - 1);
-                Show(To32(img), data, count, page);
-                exif = ReadExif(data);
-                return true;
-            }
+            var pages = ReadPages(data);
+            if (page < 1 || page > pages.Count)
+                return false;
+            Show(pages[page - 1], data, pages.Count, page);
+            exif = ReadExif(data);
+            return true;
         }
 
         void Show(Bitmap bmp, byte[] data = null, int pages = 1, int page = 1)
