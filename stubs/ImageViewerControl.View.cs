@@ -164,7 +164,7 @@ namespace SCRIBBLELib.Stubs
         {
             if (selection.IsEmpty)
                 return 0;
-            return Write(strFileName, strFileType, new[] { Encode(Cropped(), format, palette) }) ? (short)1 : (short)0;
+            return WriteEncoded(strFileName, strFileType, Cropped());
         }
 
         public bool BackupCurrentImage()

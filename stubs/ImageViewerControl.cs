@@ -67,27 +67,22 @@ namespace SCRIBBLELib.Stubs
 
         public short Save(string strFileName, string strFileType)
         {
-            var pages = new List<Bitmap>();
-            if (IsTif(strFileType) && totalPages > 1 && source != null)
+            if (!IsTif(strFileType) || totalPages < 2 || source == null)
+                return WriteEncoded(strFileName, strFileType, Composite(image, true));
+            var pages = ReadPages(source);
+            pages[currentPage - 1] = image;
+            for (int page = 1; page <= pages.Count; page++)
             {
-                var all = ReadPages(source);
-                all[currentPage - 1] = image;
-                for (int page = 1; page <= all.Count; page++)
-                {
-                    ROTATE_TYPE rotation;
-                    var turn = (RotateFlipType)(rotatePages.TryGetValue(page, out rotation) ? rotation : rotateAll);
-                    pages.Add(Encode(Turned(Composite(all[page - 1], pageOnly == 0 || pageOnly == page), turn), format, palette));
-                }
+                ROTATE_TYPE rotation;
+                var turn = (RotateFlipType)(rotatePages.TryGetValue(page, out rotation) ? rotation : rotateAll);
+                pages[page - 1] = Encode(Turned(Composite(pages[page - 1], pageOnly == 0 || pageOnly == page), turn), format, palette);
             }
-            else
-                pages.Add(Encode(Composite(image, true), format, palette));
             return Write(strFileName, strFileType, pages) ? (short)1 : (short)0;
         }
 
         public short SaveBySize(string strFileName, string strFileType, short iUserWidth, short iUserHeight)
         {
-            var bmp = new Bitmap(Composite(image, true), iUserWidth, iUserHeight);
-            return Write(strFileName, strFileType, new[] { Encode(bmp, format, palette) }) ? (short)1 : (short)0;
+            return WriteEncoded(strFileName, strFileType, new Bitmap(Composite(image, true), iUserWidth, iUserHeight));
         }
 
         public short CreateThumbnail(string strFileName, string strFileType, short iThumbnailWidth, short iThumbnailHeight, uint clrBackColor)
@@ -98,7 +93,7 @@ namespace SCRIBBLELib.Stubs
                 g.Clear(Ole(clrBackColor));
                 g.DrawImage(Composite(image, true), Fit(image.Size, new Rectangle(0, 0, iThumbnailWidth, iThumbnailHeight)));
             }
-            return Write(strFileName, strFileType, new[] { Encode(bmp, format, palette) }) ? (short)1 : (short)0;
+            return WriteEncoded(strFileName, strFileType, bmp);
         }
 
         bool Load(byte[] data, int page)
@@ -188,6 +183,12 @@ namespace SCRIBBLELib.Stubs
             else
                 pages[0].Save(file, imageFormat);
             return true;
+        }
+
+        // One page in the control's pixel format.
+        short WriteEncoded(string file, string type, Bitmap bmp)
+        {
+            return Write(file, type, new[] { Encode(bmp, format, palette) }) ? (short)1 : (short)0;
         }
 
         static Bitmap Encode(Bitmap src, PixelFormat target, Color[] colours)
