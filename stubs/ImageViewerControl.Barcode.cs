@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
 using ZXing;
@@ -21,16 +20,18 @@ namespace SCRIBBLELib.Stubs
         int barStandard, barHeight = 60, barFontSize = 12;
         string barValue = "", barError = "";
         Size barArea = new Size(300, 120);
-        Point barPosition = new Point(10, 10);
+        Point barPosition = new Point(20, 10);
         bool barFit, barShowText, barShowCheckDigit;
 
         public short BarCodeReadFullPage()
         {
+            barcodes.Clear();
             return ReadBarcodes(image);
         }
 
         public short BarCodeReadByZone(int iLeft, int iTop, int iWidth, int iHeight)
         {
+            barcodes.Clear();
             return ReadBarcodes(image.Clone(new Rectangle(iLeft, iTop, iWidth, iHeight), PixelFormat.Format32bppArgb));
         }
 
@@ -87,7 +88,7 @@ namespace SCRIBBLELib.Stubs
 
         short ReadBarcodes(Bitmap bmp)
         {
-            var reader = new BarcodeReader { Options = { TryHarder = true } };
+            var reader = new BarcodeReader { Options = { TryHarder = true, PossibleFormats = Standards } };
             barcodes = (reader.DecodeMultiple(bmp) ?? new Result[0]).ToList();
             return (short)barcodes.Count;
         }
@@ -95,35 +96,37 @@ namespace SCRIBBLELib.Stubs
         // The code on a white picture of the output area, or null with barError set.
         Bitmap Barcode()
         {
-            int textHeight = barShowText ? barFontSize * 3 / 2 : 0;
-            var bars = barFit ? new Rectangle(0, 0, barArea.Width, barArea.Height - textHeight)
-                : new Rectangle(barPosition.X, barPosition.Y, barArea.Width - barPosition.X, barHeight);
-            Bitmap code;
             try
             {
-                var writer = new BarcodeWriter { Format = Standards[barStandard], Options = new EncodingOptions { Width = bars.Width, Height = bars.Height, PureBarcode = true } };
-                code = writer.Write(barValue);
+                int textHeight = barShowText ? barFontSize * 3 / 2 : 0;
+                var writer = new BarcodeWriter { Format = Standards[barStandard], Options = new EncodingOptions { PureBarcode = true } };
+                var modules = writer.Encode(barValue);
+                int first = Enumerable.Range(0, modules.Width).First(x => modules[x, 0]), span = Enumerable.Range(0, modules.Width).Last(x => modules[x, 0]) + 1 - first;
+                var bars = barFit ? new Rectangle(0, 0, barArea.Width, barArea.Height - textHeight)
+                    : new Rectangle(barPosition.X, barPosition.Y, span * Math.Max(1, (barArea.Width - barPosition.X) / span), barHeight);
+                var bmp = new Bitmap(barArea.Width, barArea.Height, PixelFormat.Format32bppArgb);
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    for (int x = 0; x < span; x++)
+                        if (modules[first + x, 0])
+                            g.FillRectangle(Brushes.Black, bars.X + x * bars.Width / span, bars.Y, (x + 1) * bars.Width / span - x * bars.Width / span, bars.Height);
+                    if (barShowText)
+                    {
+                        var reader = new BarcodeReader { Options = { PossibleFormats = new[] { writer.Format } } };
+                        var text = barShowCheckDigit ? reader.Decode(writer.Write(modules))?.Text ?? barValue : barValue;
+                        var font = new Font(FontFamily.GenericSansSerif, barFontSize, GraphicsUnit.Pixel);
+                        g.DrawString(text, font, Brushes.Black, new RectangleF(bars.X, bars.Bottom, bars.Width, textHeight), new StringFormat { Alignment = StringAlignment.Center });
+                    }
+                }
+                barError = "";
+                return bmp;
             }
             catch (Exception e)
             {
                 barError = e.Message;
                 return null;
             }
-            var bmp = new Bitmap(barArea.Width, barArea.Height, PixelFormat.Format32bppArgb);
-            using (var g = Graphics.FromImage(bmp))
-            {
-                g.Clear(Color.White);
-                g.InterpolationMode = InterpolationMode.NearestNeighbor;
-                g.DrawImage(code, bars);
-                if (barShowText)
-                {
-                    var text = barShowCheckDigit ? new BarcodeReader().Decode(code)?.Text ?? barValue : barValue;
-                    var font = new Font(FontFamily.GenericSansSerif, barFontSize, GraphicsUnit.Pixel);
-                    g.DrawString(text, font, Brushes.Black, new RectangleF(bars.X, bars.Bottom, bars.Width, textHeight), new StringFormat { Alignment = StringAlignment.Center });
-                }
-            }
-            barError = "";
-            return bmp;
         }
     }
 }

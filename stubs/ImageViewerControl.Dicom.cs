@@ -8,6 +8,8 @@ namespace SCRIBBLELib.Stubs
     public partial class ImageViewerControl
     {
         DicomFile dicom;
+        Thread slideshow;
+        readonly object slideshowLock = new object();
 
         public bool DICOMLoadImage(string strFileName)
         {
@@ -38,7 +40,7 @@ namespace SCRIBBLELib.Stubs
             var file = dicom;
             if (iStartFrameIndex < 0 || iStartFrameIndex >= file.Frames)
                 return false;
-            new Thread(() =>
+            var thread = new Thread(() =>
             {
                 try
                 {
@@ -46,20 +48,27 @@ namespace SCRIBBLELib.Stubs
                     {
                         if (frame > iStartFrameIndex)
                             Thread.Sleep(iElapse);
-                        Show(file.Frame(frame));
+                        lock (slideshowLock)
+                        {
+                            if (slideshow != Thread.CurrentThread)
+                                return;
+                            Show(file.Frame(frame));
+                        }
                     }
                 }
                 catch (Exception)
                 {
                     // A failure in the background has no caller to reach; the slideshow just ends.
                 }
-            }) { IsBackground = true }.Start();
+            }) { IsBackground = true };
+            slideshow = thread;
+            thread.Start();
             return true;
         }
 
         public int DICOMGetTagsCount()
         {
-            return Groups().Length;
+            return dicom == null ? 0 : Groups().Length;
         }
 
         public string DICOMGetTagsName(int iIndex)
@@ -69,7 +78,7 @@ namespace SCRIBBLELib.Stubs
 
         public int DICOMGetTagsSubItemCount(int iIndex)
         {
-            return GroupElements(iIndex).Length;
+            return iIndex >= 0 && iIndex < DICOMGetTagsCount() ? GroupElements(iIndex).Length : 0;
         }
 
         public string DICOMGetTagsSubItemName(int iIndex, int iSubItemIndex)

@@ -160,6 +160,8 @@ namespace SCRIBBLELib.Stubs
 
         void DrawPicture(int x, int y, int w, int h, Image picture, uint transparent, short alpha, InterpolationMode mode)
         {
+            if (mode < InterpolationMode.Default || mode > InterpolationMode.HighQualityBicubic)
+                throw new ArgumentOutOfRangeException(nameof(mode));
             var faded = Faded(picture, Ole(transparent), alpha);
             Add("Image", true, g =>
             {
@@ -171,6 +173,8 @@ namespace SCRIBBLELib.Stubs
         // A 32bpp copy with the transparent colour cleared and every alpha scaled by alpha / 255.
         static Bitmap Faded(Image picture, Color? transparent, int alpha)
         {
+            if (alpha < 0 || alpha > 255)
+                throw new ArgumentOutOfRangeException(nameof(alpha));
             var bmp = To32(picture);
             var px = Pixels(bmp);
             for (int i = 0; i < px.Length; i++)

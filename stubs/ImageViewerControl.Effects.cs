@@ -244,7 +244,9 @@ namespace SCRIBBLELib.Stubs
             var bmp = new Bitmap(rect.Width, rect.Height, PixelFormat.Format32bppArgb);
             using (var g = Graphics.FromImage(bmp))
             {
+                g.SetClip(new Rectangle(width, width, image.Width, image.Height), CombineMode.Exclude);
                 g.FillRectangle(fill(rect), rect);
+                g.ResetClip();
                 g.DrawImage(image, width, width, image.Width, image.Height);
             }
             ToColour();

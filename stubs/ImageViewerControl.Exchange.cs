@@ -18,7 +18,7 @@ namespace SCRIBBLELib.Stubs
 
         public bool Crop2Clipboard()
         {
-            if (selection.IsEmpty)
+            if (Selected().IsEmpty)
                 return false;
             SharedClipboard.Image = Cropped();
             return true;
@@ -35,12 +35,12 @@ namespace SCRIBBLELib.Stubs
 
         public int Copy2HBITMAP()
         {
-            return BitmapHandles.Add(Copy(Composite(image, true)));
+            return image == null ? 0 : BitmapHandles.Add(Copy(Composite(image, true)));
         }
 
         public int Crop2HBITMAP()
         {
-            return selection.IsEmpty ? 0 : BitmapHandles.Add(Cropped());
+            return Selected().IsEmpty ? 0 : BitmapHandles.Add(Cropped());
         }
 
         public void DeleteBitmapHandle(int iBitmapHandle)

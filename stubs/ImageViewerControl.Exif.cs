@@ -23,6 +23,7 @@ namespace SCRIBBLELib.Stubs
         };
         static readonly int[] AsciiTags = { 0x010E, 0x010F, 0x0110, 0x0131, 0x0132, 0x013B, 0x8298, 0x9003, 0x9004 };
         List<PropertyItem> exif = new List<PropertyItem>();
+        bool exifBigEndian;
 
         public short GetExifTagsCount()
         {
@@ -40,15 +41,19 @@ namespace SCRIBBLELib.Stubs
             var item = exif[index];
             if (item.Type == 2)
                 return Encoding.ASCII.GetString(item.Value).TrimEnd('\0', ' ');
-            int size = item.Type == 3 ? 2 : item.Type == 4 || item.Type == 9 ? 4 : item.Type == 5 || item.Type == 10 ? 8 : 1;
+            int size = item.Type == 3 || item.Type == 8 ? 2 : item.Type == 4 || item.Type == 9 ? 4 : item.Type == 5 || item.Type == 10 ? 8 : 1, unit = Math.Min(size, 4);
+            var value = (byte[])item.Value.Clone();
+            for (int i = 0; exifBigEndian && i + unit <= value.Length; i += unit)
+                Array.Reverse(value, i, unit);
             var values = new List<string>();
-            for (int i = 0; i + size <= item.Value.Length; i += size)
-                values.Add(item.Type == 3 ? BitConverter.ToUInt16(item.Value, i).ToString()
-                    : item.Type == 4 ? BitConverter.ToUInt32(item.Value, i).ToString()
-                    : item.Type == 9 ? BitConverter.ToInt32(item.Value, i).ToString()
-                    : item.Type == 5 ? BitConverter.ToUInt32(item.Value, i) + "/" + BitConverter.ToUInt32(item.Value, i + 4)
-                    : item.Type == 10 ? BitConverter.ToInt32(item.Value, i) + "/" + BitConverter.ToInt32(item.Value, i + 4)
-                    : item.Value[i].ToString());
+            for (int i = 0; i + size <= value.Length; i += size)
+                values.Add(item.Type == 3 ? BitConverter.ToUInt16(value, i).ToString()
+                    : item.Type == 8 ? BitConverter.ToInt16(value, i).ToString()
+                    : item.Type == 4 ? BitConverter.ToUInt32(value, i).ToString()
+                    : item.Type == 9 ? BitConverter.ToInt32(value, i).ToString()
+                    : item.Type == 5 ? BitConverter.ToUInt32(value, i) + "/" + BitConverter.ToUInt32(value, i + 4)
+                    : item.Type == 10 ? BitConverter.ToInt32(value, i) + "/" + BitConverter.ToInt32(value, i + 4)
+                    : value[i].ToString());
             return string.Join(" ", values);
         }
 
@@ -68,19 +73,29 @@ namespace SCRIBBLELib.Stubs
         }
 
         // libgdiplus reads EXIF only from an image it opens as a file.
-        static List<PropertyItem> ReadExif(byte[] data)
+        static List<PropertyItem> ReadExif(byte[] data, int page)
         {
             var file = Path.GetTempFileName();
             try
             {
                 File.WriteAllBytes(file, data);
                 using (var img = Image.FromFile(file))
+                {
+                    img.SelectActiveFrame(new FrameDimension(img.FrameDimensionsList[0]), page - 1);
                     return img.PropertyItems.ToList();
+                }
             }
             finally
             {
                 File.Delete(file);
             }
+        }
+
+        // Whether a JPEG's EXIF block is big-endian ("MM"): libgdiplus hands over its numbers in that order, a TIFF's in the machine's.
+        static bool BigEndianExif(byte[] data)
+        {
+            int start = Encoding.ASCII.GetString(data).IndexOf("Exif\0\0", StringComparison.Ordinal) + 6;
+            return data[0] == 0xFF && start > 5 && data[start] == 'M' && data[start + 1] == 'M';
         }
     }
 }

@@ -19,6 +19,7 @@ namespace SCRIBBLELib.Stubs
         Rectangle ocrRect;
         bool ocrAsync;
         volatile Process ocrProcess;
+        readonly object ocrLock = new object();
         string ocrText = "";
         // Per character: code, left, top, right, bottom, confidence, line, spaces before it.
         List<int[]> ocrChars = new List<int[]>();
@@ -35,12 +36,23 @@ namespace SCRIBBLELib.Stubs
 
         public short OCRStartScan(short iDictionaryType, string strDictionaryPath)
         {
-            var region = ocrRect.IsEmpty ? image : image.Clone(ocrRect, PixelFormat.Format32bppArgb);
-            var output = Path.Combine(TempFolder(), "out");
-            WriteTiff(output + ".tif", new[] { region });
+            OCRStopScan();
             ocrText = "";
             ocrChars = new List<int[]>();
-            var process = Tesseract(output + ".tif", output, iDictionaryType, strDictionaryPath, "-c hocr_char_boxes=1 hocr txt");
+            var region = ocrRect.IsEmpty ? image : image.Clone(ocrRect, PixelFormat.Format32bppArgb);
+            var folder = TempFolder();
+            var output = Path.Combine(folder, "out");
+            Process process;
+            try
+            {
+                WriteTiff(output + ".tif", new[] { region });
+                process = Tesseract(output + ".tif", output, iDictionaryType, strDictionaryPath, "-c hocr_char_boxes=1 hocr txt");
+            }
+            catch (Exception)
+            {
+                Directory.Delete(folder, true);
+                throw;
+            }
             ocrProcess = process;
             var offset = ocrRect.Location;
             Action finish = () =>
@@ -48,12 +60,16 @@ namespace SCRIBBLELib.Stubs
                 try
                 {
                     process.WaitForExit();
-                    if (process.ExitCode == 0)
-                        ReadOcr(output, offset);
+                    lock (ocrLock)
+                        if (ocrProcess == process && process.ExitCode == 0)
+                            ReadOcr(output, offset);
                 }
                 finally
                 {
-                    ocrProcess = null;
+                    lock (ocrLock)
+                        if (ocrProcess == process)
+                            ocrProcess = null;
+                    Directory.Delete(folder, true);
                 }
             };
             if (ocrAsync)
@@ -82,19 +98,26 @@ namespace SCRIBBLELib.Stubs
 
         public void OCRStopScan()
         {
-            ocrProcess?.Kill();
+            Process process;
+            lock (ocrLock)
+            {
+                process = ocrProcess;
+                ocrProcess = null;
+            }
+            if (process != null && !process.HasExited)
+                process.Kill();
         }
 
         public string OCRGetRecognizedText() { return ocrText; }
         public int OCRGetRecognizedCharCount() { return ocrChars.Count; }
-        public int OCRGetRecognizedCharCode(int iCharIndex) { return ocrChars[iCharIndex][0]; }
-        public int OCRGetRecognizedCharLeft(int iCharIndex) { return ocrChars[iCharIndex][1]; }
-        public int OCRGetRecognizedCharTop(int iCharIndex) { return ocrChars[iCharIndex][2]; }
-        public int OCRGetRecognizedCharRight(int iCharIndex) { return ocrChars[iCharIndex][3]; }
-        public int OCRGetRecognizedCharBottom(int iCharIndex) { return ocrChars[iCharIndex][4]; }
-        public int OCRGetRecognizedCharConfidence(int iCharIndex) { return ocrChars[iCharIndex][5]; }
-        public int OCRGetRecognizedCharLine(int iCharIndex) { return ocrChars[iCharIndex][6]; }
-        public int OCRGetRecognizedCharSpaces(int iCharIndex) { return ocrChars[iCharIndex][7]; }
+        public int OCRGetRecognizedCharCode(int iCharIndex) { return Char(iCharIndex, 0); }
+        public int OCRGetRecognizedCharLeft(int iCharIndex) { return Char(iCharIndex, 1); }
+        public int OCRGetRecognizedCharTop(int iCharIndex) { return Char(iCharIndex, 2); }
+        public int OCRGetRecognizedCharRight(int iCharIndex) { return Char(iCharIndex, 3); }
+        public int OCRGetRecognizedCharBottom(int iCharIndex) { return Char(iCharIndex, 4); }
+        public int OCRGetRecognizedCharConfidence(int iCharIndex) { return Char(iCharIndex, 5); }
+        public int OCRGetRecognizedCharLine(int iCharIndex) { return Char(iCharIndex, 6); }
+        public int OCRGetRecognizedCharSpaces(int iCharIndex) { return Char(iCharIndex, 7); }
 
         public bool OCRSaveRecognizedText(string strTextFile)
         {
@@ -109,13 +132,15 @@ namespace SCRIBBLELib.Stubs
 
         public short OCR2SearchableMultipagePDF(string strPDFFile, short iDictionaryType, string strDictionaryPath)
         {
-            return SearchablePdf(strPDFFile, iDictionaryType, strDictionaryPath, ReadPages(source));
+            var pages = ReadPages(source);
+            pages[currentPage - 1] = Composite(image, true);
+            return SearchablePdf(strPDFFile, iDictionaryType, strDictionaryPath, pages);
         }
 
         public double BlankPageGetConfidence()
         {
             var px = Pixels(image);
-            return 100.0 * px.Count(p => Luminance(Color.FromArgb(p)) >= 230) / px.Length;
+            return 100.0 * px.Count(p => Math.Round(Luminance(Color.FromArgb(p))) >= 230) / px.Length;
         }
 
         public bool BlankPageIsBlank(double iConfidence)
@@ -123,16 +148,31 @@ namespace SCRIBBLELib.Stubs
             return BlankPageGetConfidence() >= iConfidence;
         }
 
+        // Field of the character at index, 0 out of range.
+        int Char(int index, int field)
+        {
+            var chars = ocrChars;
+            return index >= 0 && index < chars.Count ? chars[index][field] : 0;
+        }
+
         short SearchablePdf(string pdf, short dictionary, string dictionaryPath, IList<Bitmap> pages)
         {
-            var output = Path.Combine(TempFolder(), "out");
-            WriteTiff(output + ".tif", pages);
-            var process = Tesseract(output + ".tif", output, dictionary, dictionaryPath, "pdf");
-            process.WaitForExit();
-            if (process.ExitCode != 0)
-                return 0;
-            File.Copy(output + ".pdf", pdf, true);
-            return 1;
+            var folder = TempFolder();
+            try
+            {
+                var output = Path.Combine(folder, "out");
+                WriteTiff(output + ".tif", pages);
+                var process = Tesseract(output + ".tif", output, dictionary, dictionaryPath, "pdf");
+                process.WaitForExit();
+                if (process.ExitCode != 0)
+                    return 0;
+                File.Copy(output + ".pdf", pdf, true);
+                return 1;
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         void ReadOcr(string output, Point offset)

@@ -167,6 +167,9 @@ namespace SCRIBBLELib.Stubs
                     tiff.SetField(TiffTag.BITSPERSAMPLE, bits);
                     tiff.SetField(TiffTag.SAMPLESPERPIXEL, indexed ? 1 : 3);
                     tiff.SetField(TiffTag.PHOTOMETRIC, indexed ? Photometric.PALETTE : Photometric.RGB);
+                    tiff.SetField(TiffTag.XRESOLUTION, Dpi(page.HorizontalResolution));
+                    tiff.SetField(TiffTag.YRESOLUTION, Dpi(page.VerticalResolution));
+                    tiff.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.INCH);
                     if (indexed)
                     {
                         var map = new ushort[3][];

@@ -15,6 +15,8 @@ namespace SCRIBBLELib.Stubs
         int scrollX, scrollY;
         Rectangle selection;
         Bitmap backup;
+        PixelFormat backupFormat;
+        Color[] backupPalette;
         ROTATE_TYPE rotateAll;
         readonly Dictionary<int, ROTATE_TYPE> rotatePages = new Dictionary<int, ROTATE_TYPE>();
 
@@ -35,7 +37,8 @@ namespace SCRIBBLELib.Stubs
 
         public void Rotate(short iValue)
         {
-            Turn((RotateFlipType)iValue);
+            if (iValue >= 0 && iValue <= 7)
+                Turn((RotateFlipType)iValue);
         }
 
         public void RotateAt(double iAngle, short iBgRedColor, short iBgGreenColor, short iBgBlueColor)
@@ -151,7 +154,7 @@ namespace SCRIBBLELib.Stubs
 
         public bool Crop()
         {
-            if (selection.IsEmpty)
+            if (Selected().IsEmpty)
                 return false;
             var bmp = Cropped();
             overlays.Clear();
@@ -162,7 +165,7 @@ namespace SCRIBBLELib.Stubs
 
         public short Crop2ImageFile(string strFileName, string strFileType)
         {
-            if (selection.IsEmpty)
+            if (Selected().IsEmpty)
                 return 0;
             return WriteEncoded(strFileName, strFileType, Cropped());
         }
@@ -170,19 +173,29 @@ namespace SCRIBBLELib.Stubs
         public bool BackupCurrentImage()
         {
             backup = Copy(image);
+            backupFormat = format;
+            backupPalette = palette;
             return true;
         }
 
         public void ResetDefaultImage(bool bReDraw)
         {
             image = Copy(backup ?? loaded);
-            if (bReDraw)
-                Scroll(scrollX, scrollY);
+            format = backup == null ? PixelFormat.Format32bppArgb : backupFormat;
+            palette = backup == null ? null : backupPalette;
+            Scroll(scrollX, scrollY, bReDraw);
         }
 
         Bitmap Cropped()
         {
-            return Composite(image, true).Clone(selection, PixelFormat.Format32bppArgb);
+            return Composite(image, true).Clone(Selected(), PixelFormat.Format32bppArgb);
+        }
+
+        // The selection clipped to the image; empty when no pixel of it is left.
+        Rectangle Selected()
+        {
+            var clipped = image == null ? Rectangle.Empty : Rectangle.Intersect(selection, new Rectangle(Point.Empty, image.Size));
+            return clipped.Width > 0 && clipped.Height > 0 ? clipped : Rectangle.Empty;
         }
 
         void Turn(RotateFlipType type)
@@ -203,6 +216,7 @@ namespace SCRIBBLELib.Stubs
                     turned[ty * outWidth + (type >= RotateFlipType.RotateNoneFlipX ? outWidth - 1 - tx : tx)] = px[y * w + x];
                 }
             var bmp = new Bitmap(outWidth, px.Length / outWidth, PixelFormat.Format32bppArgb);
+            bmp.SetResolution(Dpi(turns % 2 == 0 ? src.HorizontalResolution : src.VerticalResolution), Dpi(turns % 2 == 0 ? src.VerticalResolution : src.HorizontalResolution));
             SetPixels(bmp, turned);
             return bmp;
         }
@@ -213,11 +227,12 @@ namespace SCRIBBLELib.Stubs
             Scroll(scrollX, scrollY);
         }
 
-        void Scroll(int x, int y)
+        void Scroll(int x, int y, bool redraw = true)
         {
             scrollX = Math.Max(0, Math.Min(x, ScrollEnd(image.Width, view.Width)));
             scrollY = Math.Max(0, Math.Min(y, ScrollEnd(image.Height, view.Height)));
-            Redraw();
+            if (redraw)
+                Redraw();
         }
 
         int ScrollEnd(int size, int viewSize)

@@ -8,6 +8,7 @@ using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
+using System.Threading;
 
 namespace SCRIBBLELib.Stubs
 {
@@ -102,12 +103,16 @@ namespace SCRIBBLELib.Stubs
             if (page < 1 || page > pages.Count)
                 return false;
             Show(pages[page - 1], data, pages.Count, page);
-            exif = ReadExif(data);
+            exif = ReadExif(data, page);
+            exifBigEndian = BigEndianExif(data);
             return true;
         }
 
         void Show(Bitmap bmp, byte[] data = null, int pages = 1, int page = 1)
         {
+            lock (slideshowLock)
+                if (slideshow != Thread.CurrentThread)
+                    slideshow = null;
             image = bmp;
             loaded = Copy(bmp);
             source = data;
@@ -128,10 +133,16 @@ namespace SCRIBBLELib.Stubs
         static Bitmap To32(Image img)
         {
             var bmp = new Bitmap(img.Width, img.Height, PixelFormat.Format32bppArgb);
-            bmp.SetResolution(img.HorizontalResolution > 0 ? img.HorizontalResolution : 96, img.VerticalResolution > 0 ? img.VerticalResolution : 96);
+            bmp.SetResolution(Dpi(img.HorizontalResolution), Dpi(img.VerticalResolution));
             using (var g = Graphics.FromImage(bmp))
                 g.DrawImage(img, 0, 0, img.Width, img.Height);
             return bmp;
+        }
+
+        // A resolution, 96 dpi when there is none.
+        static float Dpi(float resolution)
+        {
+            return resolution > 0 ? resolution : 96;
         }
 
         static Bitmap Copy(Bitmap bmp)
@@ -203,6 +214,7 @@ namespace SCRIBBLELib.Stubs
                 return bmp;
             }
             bmp = new Bitmap(src.Width, src.Height, target);
+            bmp.SetResolution(Dpi(src.HorizontalResolution), Dpi(src.VerticalResolution));
             if (colours == null)
             {
                 using (var g = Graphics.FromImage(bmp))

@@ -1,7 +1,10 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Linq;
 using Xunit;
 
+[Collection("tesseract")]
 public class BarcodeTests
 {
     static string Written(short standard, string value, bool showText = false)
@@ -31,6 +34,9 @@ public class BarcodeTests
         Assert.Equal(1, reader.BarCodeReadFullPage());
         Assert.Equal("EAN_13", reader.BarCodeGetType(0));
         Assert.Equal("5901234123457", reader.BarCodeGetValue(0));
+        reader.LoadMultiPage(Written(9, "1234567"), 1);
+        Assert.Equal(1, reader.BarCodeReadFullPage());
+        Assert.Equal("MSI", reader.BarCodeGetType(0));
     }
 
     [Fact]
@@ -50,32 +56,36 @@ public class BarcodeTests
         Assert.Equal(1, reader.BarCodeReadByZone(300, 0, 300, 120));
         Assert.Equal("RIGHT-2", reader.BarCodeGetValue(0));
         Assert.Equal("CODE_39", reader.BarCodeGetType(0));
+        Assert.Equal(0, reader.BarCodeReadByZone(500, 0, 300, 120));
+        Assert.Null(reader.BarCodeGetValue(0));
     }
 
     [Fact]
-    public void Preview_shows_the_code_and_ShowText_adds_the_digits_under_the_bars()
+    public void Preview_places_the_code_and_ShowText_adds_its_digits_under_the_bars()
     {
         var viewer = Files.Viewer();
         viewer.BarCodeWriterSetStandard(4);
-        viewer.BarCodeWriterSetValue("590123412345");
+        viewer.BarCodeWriterSetValue("001234567890");
         viewer.BarCodeWriterSetOutputArea(240, 100);
         viewer.BarCodeWriterLeftTopPos(20, 10);
         viewer.BarCodeWriterSetHeight(50);
         Assert.Equal(1, viewer.BarCodeWriterPreview());
         var bars = Files.Saved(viewer);
         Assert.Equal(new Size(240, 100), bars.Size);
+        Func<Bitmap, int[]> dark = bmp => Enumerable.Range(0, 240).Where(x => bmp.GetPixel(x, 30).R < 128).ToArray();
+        Assert.Equal(20, dark(bars).First());
+        Assert.Equal(255, bars.GetPixel(20, 70).R);
         viewer.BarCodeWriterShowText(true);
-        viewer.BarCodeWriterSetFontSize(16);
+        viewer.BarCodeWriterShowCheckDigit(true);
+        viewer.BarCodeWriterSetFontSize(20);
         viewer.BarCodeWriterPreview();
-        var text = Files.Saved(viewer);
-        int dark = 0;
-        for (int y = 62; y < 84; y++)
-            for (int x = 0; x < 240; x++)
-            {
-                Assert.Equal(255, bars.GetPixel(x, y).R);
-                dark += text.GetPixel(x, y).R < 128 ? 1 : 0;
-            }
-        Assert.True(dark > 50);
+        viewer.OCRSetRect(0, 60, 240, 40);
+        Assert.Equal(1, viewer.OCRStartScan(0, ""));
+        Assert.Equal("0012345678905", viewer.OCRGetRecognizedText());
+        viewer.BarCodeWriterFitToRect(true);
+        viewer.BarCodeWriterPreview();
+        var fit = dark(Files.Saved(viewer));
+        Assert.Equal(new[] { 0, 239 }, new[] { fit.First(), fit.Last() });
         Assert.NotEqual(0, viewer.BarCodeWriterSaveHBITMAP());
     }
 

@@ -100,6 +100,10 @@ public class DicomTests
         Assert.True(viewer.DICOMDisplayAllFrame(50));
         Thread.Sleep(1000);
         Assert.Equal(255, Greys(viewer)[0]);
+        Assert.True(viewer.DICOMDisplayAllFrame(200));
+        Assert.True(viewer.DICOMDisplayFrame(0));
+        Thread.Sleep(600);
+        Assert.Equal(0, Greys(viewer)[0]);
         Assert.False(viewer.DICOMDisplayAllFrameStartFrom(2, 10));
     }
 

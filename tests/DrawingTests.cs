@@ -95,6 +95,8 @@ public class DrawingTests
         var other = Files.Viewer();
         other.LoadMultiPage(picture, 1);
         viewer.DrawImageHBITMAP(0, 30, other.Copy2HBITMAP(), Lime, 255);
+        viewer.DrawImageEx(0, 0, 40, 40, picture, Blue, 255, 99);
+        viewer.DrawImage(0, 0, picture, Blue, 300);
         var saved = Files.Saved(viewer);
         Assert.Equal(Color.Blue.ToArgb(), saved.GetPixel(7, 5).ToArgb());
         var half = saved.GetPixel(2, 5);

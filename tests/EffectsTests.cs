@@ -118,12 +118,12 @@ public class EffectsTests
     [Fact]
     public void Borders_grow_the_canvas_on_every_side()
     {
-        var viewer = Load(40, 20, Color.White);
+        var viewer = Load(40, 20, Color.FromArgb(128, Color.Blue));
         viewer.AddBorder(5, Ole(Color.Red));
         var bordered = Files.Saved(viewer);
         Assert.Equal(new Size(50, 30), bordered.Size);
         Assert.Equal(Color.Red.ToArgb(), bordered.GetPixel(0, 0).ToArgb());
-        Assert.Equal(Color.White.ToArgb(), bordered.GetPixel(5, 5).ToArgb());
+        Assert.Equal(Color.FromArgb(128, Color.Blue).ToArgb(), bordered.GetPixel(5, 5).ToArgb());
         viewer.AddGradientBorder(4, Ole(Color.Red), Ole(Color.Blue), 0);
         var gradient = Files.Saved(viewer);
         Assert.Equal(new Size(58, 38), gradient.Size);

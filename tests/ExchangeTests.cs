@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using SCRIBBLELib.Stubs;
@@ -66,6 +67,27 @@ public class ExchangeTests
         var target = Files.Viewer();
         target.ImportFromPictureBox(picture);
         Assert.Equal(0, target.Save(Files.Path("none.png"), "PNG"));
+    }
+
+    [Fact]
+    public void Int_methods_return_0_without_an_image_or_out_of_range()
+    {
+        var viewer = Files.Viewer();
+        Assert.Equal(0, viewer.Copy2HBITMAP());
+        Assert.Equal(0, viewer.DICOMGetTagsCount());
+        Assert.Equal(0, viewer.DICOMGetTagsSubItemCount(0));
+        Assert.Equal(0, viewer.OCRGetRecognizedCharCount());
+        var chars = new Func<int, int>[] { viewer.OCRGetRecognizedCharCode, viewer.OCRGetRecognizedCharLeft, viewer.OCRGetRecognizedCharTop,
+            viewer.OCRGetRecognizedCharRight, viewer.OCRGetRecognizedCharBottom, viewer.OCRGetRecognizedCharConfidence,
+            viewer.OCRGetRecognizedCharLine, viewer.OCRGetRecognizedCharSpaces };
+        Assert.All(chars, getter => Assert.Equal(0, getter(0)));
+        viewer.BarCodeWriterShowText(true);
+        viewer.BarCodeWriterSetValue("HELLO");
+        viewer.BarCodeWriterSetFontSize(0);
+        Assert.Equal(0, viewer.BarCodeWriterSaveHBITMAP());
+        viewer.LoadMultiPage(Pattern, 1);
+        viewer.DrawSelectionRect(40, 0, 5, 5);
+        Assert.Equal(0, viewer.Crop2HBITMAP());
     }
 
     [Fact]

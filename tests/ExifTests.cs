@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -7,23 +8,27 @@ using Xunit;
 
 public class ExifTests
 {
-    // A JPEG whose APP1 block holds Make "TestCam" in IFD0 and ExposureTime 1/250 in the Exif IFD.
-    static string ExifJpeg()
+    // A JPEG whose APP1 block, in either byte order, holds Make "TestCam" and Orientation 6 in IFD0 and ExposureTime 1/250
+    // in the Exif IFD.
+    static string ExifJpeg(bool bigEndian = false)
     {
         var tiff = new MemoryStream();
-        var w = new BinaryWriter(tiff);
-        w.Write(0x002A4949);
-        w.Write(8);
-        w.Write((short)2);
-        w.Write((short)0x010F); w.Write((short)2); w.Write(8); w.Write(56);
-        w.Write(unchecked((short)0x8769)); w.Write((short)4); w.Write(1); w.Write(38);
-        w.Write(0);
-        w.Write((short)1);
-        w.Write(unchecked((short)0x829A)); w.Write((short)5); w.Write(1); w.Write(64);
-        w.Write(0);
-        w.Write(Encoding.ASCII.GetBytes("TestCam\0"));
-        w.Write(1);
-        w.Write(250);
+        Action<int, int> put = (value, size) =>
+        {
+            var raw = BitConverter.GetBytes(value).Take(size).ToArray();
+            if (bigEndian)
+                Array.Reverse(raw);
+            tiff.Write(raw, 0, size);
+        };
+        tiff.Write(Encoding.ASCII.GetBytes(bigEndian ? "MM" : "II"), 0, 2);
+        // (value, size) pairs: the header, IFD0 at 8 with three entries, the Exif IFD at 50 with one.
+        var fields = new[] { 42, 2, 8, 4, 3, 2, 0x010F, 2, 2, 2, 8, 4, 68, 4, 0x0112, 2, 3, 2, 1, 4, 6, 2, 0, 2, 0x8769, 2, 4, 2, 1, 4, 50, 4,
+            0, 4, 1, 2, 0x829A, 2, 5, 2, 1, 4, 76, 4, 0, 4 };
+        for (int i = 0; i < fields.Length; i += 2)
+            put(fields[i], fields[i + 1]);
+        tiff.Write(Encoding.ASCII.GetBytes("TestCam\0"), 0, 8);
+        put(1, 4);
+        put(250, 4);
         var jpeg = new MemoryStream();
         new Bitmap(8, 8).Save(jpeg, ImageFormat.Jpeg);
         var bytes = jpeg.ToArray();
@@ -46,6 +51,9 @@ public class ExifTests
         Assert.Equal(0, viewer.GetExifTagsCount());
         viewer.LoadMultiPage(ExifJpeg(), 1);
         Assert.Equal("TestCam", Tag(viewer, "Make"));
+        Assert.Equal("1/250", Tag(viewer, "ExposureTime"));
+        viewer.LoadMultiPage(ExifJpeg(true), 1);
+        Assert.Equal("6", Tag(viewer, "Orientation"));
         Assert.Equal("1/250", Tag(viewer, "ExposureTime"));
     }
 

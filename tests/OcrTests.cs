@@ -1,11 +1,13 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
 using SCRIBBLELib;
 using Xunit;
 
+[Collection("tesseract")]
 public class OcrTests
 {
     static readonly Font Large = new Font(FontFamily.GenericSansSerif, 36, GraphicsUnit.Pixel);
@@ -36,7 +38,9 @@ public class OcrTests
     public void A_synchronous_scan_reads_the_text_and_its_characters()
     {
         var viewer = Loaded(TextImage("HELLO WORLD", "SECOND"));
+        int folders = Directory.GetDirectories(Path.GetTempPath()).Length;
         Assert.Equal(1, viewer.OCRStartScan(0, ""));
+        Assert.Equal(folders, Directory.GetDirectories(Path.GetTempPath()).Length);
         Assert.Equal("HELLO WORLD\nSECOND", viewer.OCRGetRecognizedText());
         Assert.Equal(16, viewer.OCRGetRecognizedCharCount());
         Assert.Equal("HELLOWORLDSECOND", string.Concat(Enumerable.Range(0, 16).Select(i => (char)viewer.OCRGetRecognizedCharCode(i))));
@@ -52,7 +56,7 @@ public class OcrTests
         Assert.True(viewer.OCRGetRecognizedCharTop(10) > viewer.OCRGetRecognizedCharBottom(0));
         var file = Files.Path("text.txt");
         Assert.True(viewer.OCRSaveRecognizedText(file));
-        Assert.Equal("HELLO WORLD\nSECOND", System.IO.File.ReadAllText(file));
+        Assert.Equal("HELLO WORLD\nSECOND", File.ReadAllText(file));
     }
 
     [Fact]
@@ -65,8 +69,16 @@ public class OcrTests
         Assert.True(SpinWait.SpinUntil(() => !viewer.OCRIsRecognizing(), 30000));
         Assert.Equal("HELLO WORLD", viewer.OCRGetRecognizedText());
         viewer.OCRStartScan(0, "");
+        viewer.OCRSetRect(132, 0, 268, 60);
+        viewer.OCRStartScan(0, "");
+        Assert.True(SpinWait.SpinUntil(() => !viewer.OCRIsRecognizing(), 30000));
+        Thread.Sleep(500);
+        Assert.Equal("WORLD", viewer.OCRGetRecognizedText());
+        viewer.OCRStartScan(0, "");
         viewer.OCRStopScan();
         Assert.True(SpinWait.SpinUntil(() => !viewer.OCRIsRecognizing(), 5000));
+        Thread.Sleep(500);
+        Assert.Equal("", viewer.OCRGetRecognizedText());
     }
 
     [Fact]
@@ -84,15 +96,19 @@ public class OcrTests
     {
         var viewer = Loaded(TextImage("HELLO"));
         var pdf = Files.Path("one.pdf");
+        int folders = Directory.GetDirectories(Path.GetTempPath()).Length;
         Assert.Equal(1, viewer.OCR2SearchablePDF(pdf, 0, ""));
+        Assert.Equal(folders, Directory.GetDirectories(Path.GetTempPath()).Length);
         Assert.Contains("HELLO", PdfText(pdf));
         viewer.AddTIF(TextImage("FIRST"));
         viewer.AddTIF(TextImage("SECOND"));
         var tiff = Files.Path("two.tif");
         viewer.SaveTIF(tiff);
         viewer.LoadMultiPage(tiff, 1);
+        viewer.DrawText(10, 70, "EDITED", true);
         Assert.Equal(1, viewer.OCR2SearchableMultipagePDF(pdf, 0, ""));
         var text = PdfText(pdf);
+        Assert.Contains("EDITED", text);
         Assert.True(text.IndexOf("FIRST", StringComparison.Ordinal) < text.IndexOf("SECOND", StringComparison.Ordinal));
         Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
     }
@@ -103,6 +119,7 @@ public class OcrTests
         var blank = Loaded(Files.Png(100, 100, Color.White));
         Assert.Equal(100, blank.BlankPageGetConfidence());
         Assert.True(blank.BlankPageIsBlank(99));
+        Assert.Equal(100, Loaded(Files.Png(10, 10, Color.FromArgb(230, 230, 230))).BlankPageGetConfidence());
         Assert.False(Loaded(TextImage("HELLO WORLD", "SECOND")).BlankPageIsBlank(99));
     }
 
@@ -111,8 +128,12 @@ public class OcrTests
     {
         Assert.Equal(0, Files.Viewer().OCRStartScan(0, ""));
         var viewer = Loaded(TextImage("HELLO"));
+        Assert.Equal(1, viewer.OCRStartScan(0, ""));
+        viewer.OCRSetRect(0, 0, 999, 999);
+        Assert.Equal(0, viewer.OCRStartScan(0, ""));
+        Assert.Equal("", viewer.OCRGetRecognizedText());
         Assert.Equal(0, viewer.OCRStartScan(5, ""));
-        Assert.Equal(0, viewer.OCRStartScan(0, System.IO.Path.GetTempPath()));
+        Assert.Equal(0, viewer.OCRStartScan(0, Path.GetTempPath()));
         Assert.Equal(0, viewer.OCR2SearchablePDF(Files.Path("none.pdf"), 5, ""));
     }
 }

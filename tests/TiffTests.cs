@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using PdfSharp.Pdf.IO;
@@ -98,6 +100,16 @@ public class TiffTests
         Assert.Equal(3, document.PageCount);
         Assert.Equal(72, document.Pages[0].Width.Point, 1);
         Assert.Equal(36, document.Pages[0].Height.Point, 1);
+        var jpeg = new MemoryStream();
+        new Bitmap(96, 48).Save(jpeg, ImageFormat.Jpeg);
+        var bytes = jpeg.ToArray();
+        bytes[13] = 1;
+        bytes[15] = bytes[17] = 144;
+        string dpi144 = Files.Path("144.jpg"), merged = Files.Path("merged.tif");
+        File.WriteAllBytes(dpi144, bytes);
+        viewer.TIFMerge(dpi144, dpi144, merged);
+        Assert.Equal(1, viewer.Image2PDF(merged, pdf));
+        Assert.Equal(48, PdfReader.Open(pdf, PdfDocumentOpenMode.Import).Pages[1].Width.Point, 1);
         Assert.Equal(0, viewer.Image2PDF(Files.Path("missing.tif"), pdf));
     }
 }

@@ -21,6 +21,8 @@ public class ViewTests
         Assert.Equal(new Size(20, 40), saved.Size);
         Assert.Equal(Color.Red.ToArgb(), saved.GetPixel(19, 0).ToArgb());
         viewer.Rotate270();
+        viewer.Rotate(9);
+        viewer.Rotate(-1);
         viewer.Rotate((short)ROTATE_TYPE.ROTATE_180_FLIP);
         saved = Files.Saved(viewer);
         Assert.Equal(new Size(40, 20), saved.Size);
@@ -85,6 +87,10 @@ public class ViewTests
         Assert.Equal(1.0, viewer.GetScaleX());
         Assert.Equal(200, viewer.GetHorzScrollBarPos());
         Assert.Equal(15, viewer.GetVertScrollBarPos());
+        viewer.Rotate90();
+        viewer.SetScrollBarPos(0, 1000);
+        viewer.ResetDefaultImage(false);
+        Assert.Equal(100, viewer.GetVertScrollBarPos());
     }
 
     [Fact]
@@ -100,6 +106,12 @@ public class ViewTests
         var file = Files.Path("crop.bmp");
         Assert.Equal(1, viewer.Crop2ImageFile(file, "BMP"));
         Assert.Equal(new Size(10, 6), Files.Frames(file)[0].Size);
+        viewer.DrawSelectionRect(-4, -2, 10, 5);
+        Assert.Equal(1, viewer.Crop2ImageFile(file, "BMP"));
+        Assert.Equal(new Size(6, 3), Files.Frames(file)[0].Size);
+        viewer.DrawSelectionRect(2, 2, 0, 5);
+        Assert.False(viewer.Crop());
+        viewer.DrawSelectionRect(1, 1, 10, 6);
         Assert.True(viewer.Crop());
         var saved = Files.Saved(viewer);
         Assert.Equal(new Size(10, 6), saved.Size);
@@ -114,13 +126,21 @@ public class ViewTests
     {
         var viewer = Marked();
         viewer.Rotate90();
+        viewer.ConvertTo1bpp();
         viewer.ResetDefaultImage(true);
-        Assert.Equal(new Size(40, 20), Files.Saved(viewer).Size);
+        var saved = Files.Saved(viewer);
+        Assert.Equal(new Size(40, 20), saved.Size);
+        Assert.Equal(Color.Red.ToArgb(), saved.GetPixel(0, 0).ToArgb());
         viewer.Rotate90();
+        viewer.ConvertTo8bppGrayScale();
         Assert.True(viewer.BackupCurrentImage());
         viewer.DrawSelectionRect(0, 0, 5, 5);
         viewer.Crop();
+        viewer.InvertColor();
         viewer.ResetDefaultImage(false);
-        Assert.Equal(new Size(20, 40), Files.Saved(viewer).Size);
+        var file = Files.Path("reset.bmp");
+        viewer.Save(file, "BMP");
+        Assert.Equal(new Size(20, 40), Files.Frames(file)[0].Size);
+        Assert.Equal(8, System.IO.File.ReadAllBytes(file)[28]);
     }
 }
