@@ -94,8 +94,10 @@ namespace SCRIBBLELib.Stubs
         // Whether a JPEG's EXIF block is big-endian ("MM"): libgdiplus hands over its numbers in that order, a TIFF's in the machine's.
         static bool BigEndianExif(byte[] data)
         {
+            if (data[0] != 0xFF)
+                return false;
             int start = Encoding.ASCII.GetString(data).IndexOf("Exif\0\0", StringComparison.Ordinal) + 6;
-            return data[0] == 0xFF && start > 5 && data[start] == 'M' && data[start + 1] == 'M';
+            return start > 5 && data[start] == 'M' && data[start + 1] == 'M';
         }
     }
 }
