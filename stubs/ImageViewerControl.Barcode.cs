@@ -103,7 +103,9 @@ namespace SCRIBBLELib.Stubs
                 var modules = writer.Encode(barValue);
                 int first = Enumerable.Range(0, modules.Width).First(x => modules[x, 0]), span = Enumerable.Range(0, modules.Width).Last(x => modules[x, 0]) + 1 - first;
                 var bars = barFit ? new Rectangle(0, 0, barArea.Width, barArea.Height - textHeight)
-                    : new Rectangle(barPosition.X, barPosition.Y, span * Math.Max(1, (barArea.Width - barPosition.X) / span), barHeight);
+                    : new Rectangle(barPosition.X, barPosition.Y, span * Math.Max(1, (barArea.Width - barPosition.X) / (span + 10)), barHeight);
+                if (barFit ? bars.Width < span : bars.Right > barArea.Width)
+                    throw new ArgumentException("The code doesn't fit the output area.");
                 var bmp = new Bitmap(barArea.Width, barArea.Height, PixelFormat.Format32bppArgb);
                 using (var g = Graphics.FromImage(bmp))
                 {

@@ -37,6 +37,9 @@ public class BarcodeTests
         reader.LoadMultiPage(Written(9, "1234567"), 1);
         Assert.Equal(1, reader.BarCodeReadFullPage());
         Assert.Equal("MSI", reader.BarCodeGetType(0));
+        reader.LoadMultiPage(Written(5, "9638507"), 1);
+        Assert.Equal(1, reader.BarCodeReadFullPage());
+        Assert.Equal("96385074", reader.BarCodeGetValue(0));
     }
 
     [Fact]
@@ -99,5 +102,10 @@ public class BarcodeTests
         Assert.NotEqual("", viewer.BarCodeWriterGetErrorMessage());
         Assert.Equal(0, viewer.BarCodeWriterPreview());
         Assert.Equal(0, viewer.BarCodeWriterSaveHBITMAP());
+        viewer.BarCodeWriterSetStandard(0);
+        viewer.BarCodeWriterSetValue("HELLO-WORLD-1234567890");
+        viewer.BarCodeWriterSetOutputArea(120, 60);
+        Assert.Equal(0, viewer.BarCodeWriterPreview());
+        Assert.Contains("fit", viewer.BarCodeWriterGetErrorMessage());
     }
 }
