@@ -242,6 +242,7 @@ namespace SCRIBBLELib.Stubs
         {
             var rect = new Rectangle(0, 0, image.Width + 2 * width, image.Height + 2 * width);
             var bmp = new Bitmap(rect.Width, rect.Height, PixelFormat.Format32bppArgb);
+            bmp.SetResolution(Dpi(image.HorizontalResolution), Dpi(image.VerticalResolution));
             using (var g = Graphics.FromImage(bmp))
             {
                 g.SetClip(new Rectangle(width, width, image.Width, image.Height), CombineMode.Exclude);
@@ -274,6 +275,7 @@ namespace SCRIBBLELib.Stubs
                 for (int x = 0; x < w; x++)
                     result[y * w + x] = effect(at, x, y).ToArgb();
             var bmp = new Bitmap(w, h, PixelFormat.Format32bppArgb);
+            bmp.SetResolution(Dpi(image.HorizontalResolution), Dpi(image.VerticalResolution));
             SetPixels(bmp, result);
             ToColour();
             Replace(bmp);

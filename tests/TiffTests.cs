@@ -110,6 +110,13 @@ public class TiffTests
         viewer.TIFMerge(dpi144, dpi144, merged);
         Assert.Equal(1, viewer.Image2PDF(merged, pdf));
         Assert.Equal(48, PdfReader.Open(pdf, PdfDocumentOpenMode.Import).Pages[1].Width.Point, 1);
+        viewer.LoadMultiPage(merged, 1);
+        viewer.InvertColor();
+        viewer.AddBorder(2, 0);
+        viewer.RotateAt(90, 0, 0, 0);
+        viewer.Save(merged, "TIF");
+        Assert.Equal(1, viewer.Image2PDF(merged, pdf));
+        Assert.Equal(26, PdfReader.Open(pdf, PdfDocumentOpenMode.Import).Pages[0].Width.Point, 1);
         Assert.Equal(0, viewer.Image2PDF(Files.Path("missing.tif"), pdf));
     }
 }
