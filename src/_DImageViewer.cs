@@ -4,14 +4,13 @@ namespace SCRIBBLELib
     
     
     /// <summary>
-    /// Flags 4112 are TypeLibTypeFlags.FDispatchable (4096) plus FHidden (16). The interface can be
-    /// called through IDispatch and is hidden from type-library browsers. Callers should normally
-    /// use the coclass wrapper rather than this type.
+    /// The interface can be called through IDispatch and is hidden from type-library browsers.
+    /// Callers should normally use the coclass wrapper rather than this type.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4112)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("C9460281-3EED-11D0-A647-00A0C91EF7B9")]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DImageViewer
     {
         /// <summary>

@@ -2,8 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace SCRIBBLELib
 {
-    // _DImageViewerEvents_Event
-    [ComVisible(false), TypeLibType((short)16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _DImageViewerEvents_Event
     {
     }
