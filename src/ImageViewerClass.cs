@@ -5,7 +5,6 @@ using stdole;
 
 namespace SCRIBBLELib
 {
-    // ImageViewerClass
     [ComSourceInterfaces("SCRIBBLELib._DImageViewerEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), Guid("E589DA78-AD4C-4FC5-B6B9-9E47B110679E"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class ImageViewerClass : _DImageViewer, ImageViewer, _DImageViewerEvents_Event
     {

@@ -1,6 +1,6 @@
 namespace SCRIBBLELib
 {
-    // ROTATE_TYPE: numbered as System.Drawing.RotateFlipType
+    // Numbered as System.Drawing.RotateFlipType
     public enum ROTATE_TYPE
     {
         ROTATE_NONE = 0,
