@@ -241,8 +241,7 @@ namespace SCRIBBLELib.Stubs
         void Border(int width, Func<Rectangle, Brush> fill)
         {
             var rect = new Rectangle(0, 0, image.Width + 2 * width, image.Height + 2 * width);
-            var bmp = new Bitmap(rect.Width, rect.Height, PixelFormat.Format32bppArgb);
-            bmp.SetResolution(Dpi(image.HorizontalResolution), Dpi(image.VerticalResolution));
+            var bmp = Blank(rect.Width, rect.Height, image);
             using (var g = Graphics.FromImage(bmp))
             {
                 g.SetClip(new Rectangle(width, width, image.Width, image.Height), CombineMode.Exclude);
@@ -274,8 +273,7 @@ namespace SCRIBBLELib.Stubs
             for (int y = 0; y < h; y++)
                 for (int x = 0; x < w; x++)
                     result[y * w + x] = effect(at, x, y).ToArgb();
-            var bmp = new Bitmap(w, h, PixelFormat.Format32bppArgb);
-            bmp.SetResolution(Dpi(image.HorizontalResolution), Dpi(image.VerticalResolution));
+            var bmp = Blank(w, h, image);
             SetPixels(bmp, result);
             ToColour();
             Replace(bmp);

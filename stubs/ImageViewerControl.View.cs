@@ -45,8 +45,7 @@ namespace SCRIBBLELib.Stubs
         {
             double radians = iAngle * Math.PI / 180, cos = Math.Abs(Math.Cos(radians)), sin = Math.Abs(Math.Sin(radians));
             int w = (int)Math.Round(image.Width * cos + image.Height * sin), h = (int)Math.Round(image.Width * sin + image.Height * cos);
-            var bmp = new Bitmap(w, h, PixelFormat.Format32bppArgb);
-            bmp.SetResolution(Dpi(image.HorizontalResolution), Dpi(image.VerticalResolution));
+            var bmp = Blank(w, h, image);
             using (var g = Graphics.FromImage(bmp))
             {
                 g.Clear(Color.FromArgb(iBgRedColor, iBgGreenColor, iBgBlueColor));

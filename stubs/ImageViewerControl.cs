@@ -132,10 +132,17 @@ namespace SCRIBBLELib.Stubs
 
         static Bitmap To32(Image img)
         {
-            var bmp = new Bitmap(img.Width, img.Height, PixelFormat.Format32bppArgb);
-            bmp.SetResolution(Dpi(img.HorizontalResolution), Dpi(img.VerticalResolution));
+            var bmp = Blank(img.Width, img.Height, img);
             using (var g = Graphics.FromImage(bmp))
                 g.DrawImage(img, 0, 0, img.Width, img.Height);
+            return bmp;
+        }
+
+        // A 32bpp bitmap with like's resolution.
+        static Bitmap Blank(int width, int height, Image like)
+        {
+            var bmp = new Bitmap(width, height, PixelFormat.Format32bppArgb);
+            bmp.SetResolution(Dpi(like.HorizontalResolution), Dpi(like.VerticalResolution));
             return bmp;
         }
 
