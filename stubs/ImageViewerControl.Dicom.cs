@@ -98,9 +98,10 @@ namespace SCRIBBLELib.Stubs
             return dicom.Elements.Select(e => e.Item1 >> 16).Distinct().ToArray();
         }
 
-        System.Tuple<uint, string, byte[], int>[] GroupElements(int index)
+        Tuple<uint, string, byte[], int>[] GroupElements(int index)
         {
-            return dicom.Elements.Where(e => e.Item1 >> 16 == Groups()[index]).ToArray();
+            var group = Groups()[index];
+            return dicom.Elements.Where(e => e.Item1 >> 16 == group).ToArray();
         }
     }
 }
